@@ -1,0 +1,30 @@
+using QualaTec.Auth.Contract.Attributes;
+
+namespace QualaTec.Erp.Service.BisonContracts.Post.Label
+{
+    [SharedXmlRoot("Record")]
+    public class ArrangePalletUpdateBisonContract
+    {
+        public ArrangePalletUpdateBisonContract()
+        {
+        }
+
+        public ArrangePalletUpdateBisonContract(ArrangePalletUpdateContract contract)
+        {
+            PLN = contract.FreightDocumentNumber;
+            SSCC = contract.Sscc;
+            ROWID = contract.RowId;
+        }
+
+        public string PLN { get; set; }
+        public string ROWID { get; set; }
+        public string SSCC { get; set; }
+    }
+
+    public class ArrangePalletUpdateContract
+    {
+        public string FreightDocumentNumber { get; set; }
+        public string Sscc { get; set; }
+        public string RowId { get; set; }
+    }
+}

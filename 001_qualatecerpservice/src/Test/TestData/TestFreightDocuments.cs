@@ -1,0 +1,57 @@
+using QualaTec.Erp.Service.BisonContracts.Fetch.Freight;
+using QualaTec.Erp.Service.TestData.BaseRegister;
+using System;
+using System.Collections.Generic;
+
+namespace QualaTec.Erp.Service.TestData
+{
+  public class TestFreightDocuments
+  {
+    public static FreightDocumentContract SolriliaOctoberFirst = new FreightDocumentContract(true)
+    {
+      FreightDocumentNumber = "0000001354",
+      SenderNo = TestVendors.TestVendorSolrilia.Id,
+      ShipToName = TestVendors.TestVendorSolrilia.Name,
+      ShipToAddress = TestVendors.TestVendorSolrilia.Address2,
+      ShipToCity = TestVendors.TestVendorSolrilia.City,
+      ShipToPostCode = TestVendors.TestVendorSolrilia.PostCode,
+      Sender = TestVendors.TestVendorEvdaDor.Name,
+      SenderAddress = TestVendors.TestVendorEvdaDor.Address,
+      SenderCity = TestVendors.TestVendorEvdaDor.City,
+      SenderPostCode = TestVendors.TestVendorEvdaDor.PostCode,
+      DispatcherName = "DISPATCHER2",
+      QtyEURPallets = 3,
+      QtyGreyPlasticPallets = 4,
+      QtyPalletsOnTruck = 5,
+      RequestedShipmentDate = new DateTime(2021, 6, 20)
+    };
+
+    public static FreightDocumentContract SolriliaOctoberSecond = new FreightDocumentContract(true)
+    {
+      FreightDocumentNumber = "0000001355",
+      SenderNo = TestVendors.TestVendorSolrilia.Id,
+      ShipToName = TestVendors.TestVendorSolrilia.Name,
+      ShipToAddress = TestVendors.TestVendorSolrilia.Address2,
+      ShipToCity = TestVendors.TestVendorSolrilia.City,
+      ShipToPostCode = TestVendors.TestVendorSolrilia.PostCode,
+      Sender = TestVendors.TestVendorEvdaDor.Name,
+      SenderAddress = TestVendors.TestVendorEvdaDor.Address,
+      SenderCity = TestVendors.TestVendorEvdaDor.City,
+      SenderPostCode = TestVendors.TestVendorEvdaDor.PostCode,
+      DispatcherName = "DISPATCHER1",
+      QtyEURPallets = 3,
+      QtyGreyPlasticPallets = 4,
+      QtyPalletsOnTruck = 5,
+      RequestedShipmentDate = new DateTime(2021, 6, 21),
+    };
+
+    public static List<FreightDocumentContract> GetAll()
+    {
+      return new List<FreightDocumentContract>()
+      {
+        SolriliaOctoberFirst,
+        SolriliaOctoberSecond
+      };
+    }
+  }
+}

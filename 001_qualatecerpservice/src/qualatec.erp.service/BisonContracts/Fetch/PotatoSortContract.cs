@@ -1,0 +1,27 @@
+using System;
+using System.ComponentModel;
+
+namespace QualaTec.Erp.Service.BisonContracts.Fetch
+{
+    public class PotatoSortContract
+    {
+        public PotatoSortContract(PotatoSortBisonContract bisonContract)
+        {
+            Id = bisonContract.KOD;
+            Name = bisonContract.TXT;
+        }
+        public PotatoSortContract(bool isUsedOnlyForTesting = false)
+        {
+            if (!isUsedOnlyForTesting)
+            {
+                throw new Exception("Can't use empty constructor. \r\nOnly used with BisonContract or for testing purpose!");
+            }
+        }
+
+        [Description("Bison: KOD - NAV: Code")]
+        public string Id { get; set; }
+        [Description("Bison: TXT - NAV: Description")]
+        public string Name { get; set; }
+
+    }
+}

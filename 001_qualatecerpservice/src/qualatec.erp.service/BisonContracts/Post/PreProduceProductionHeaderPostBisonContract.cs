@@ -1,0 +1,9 @@
+using QualaTec.Erp.Service.SharedInterfaces;
+using QualaTec.Auth.Contract.Attributes;
+
+namespace QualaTec.Erp.Service.BisonContracts.Post
+{
+    public class PreProduceProductionHeaderPostContract 
+    {
+    }
+}

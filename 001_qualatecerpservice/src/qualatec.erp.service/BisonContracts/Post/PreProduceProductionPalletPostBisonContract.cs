@@ -1,0 +1,37 @@
+using QualaTec.Auth.Contract.Attributes;
+
+namespace QualaTec.Erp.Service.BisonContracts.Post
+{
+    [SharedXmlRoot("Record")]
+    public class PreProduceProductionPalletPostBisonContract
+    {
+        public PreProduceProductionPalletPostBisonContract(PreProduceProductionPalletPostContract contract)
+        {
+            AID = contract.ArticleId;
+            LNR = contract.VendorId;
+            KVA = contract.Quantity;
+            EIDS = contract.BatchNumber;
+            SSCC = contract.Sscc;
+        }
+
+        public PreProduceProductionPalletPostBisonContract()
+        {
+        }
+
+        public int POS { get; set; }
+        public string AID { get; set; }
+        public string LNR { get; set; }
+        public int KVA { get; set; }
+        public int EIDS { get; set; }
+        public string SSCC { get; set; }
+    }
+
+    public class PreProduceProductionPalletPostContract
+    {
+        public string ArticleId { get; set; }
+        public string VendorId { get; set; }
+        public int Quantity { get; set; }
+        public int BatchNumber { get; set; }
+        public string Sscc { get; set; }
+    }
+}

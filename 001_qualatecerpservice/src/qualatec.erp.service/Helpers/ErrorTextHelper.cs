@@ -1,0 +1,7 @@
+namespace QualaTec.Erp.Service.Helpers
+{
+    public class ErrorTextHelper
+    {
+        public const string ErrorEmptyConstructor = "Can't use empty constructor. \r\nOnly used with BisonContract or for testing purpose!";
+    }
+}

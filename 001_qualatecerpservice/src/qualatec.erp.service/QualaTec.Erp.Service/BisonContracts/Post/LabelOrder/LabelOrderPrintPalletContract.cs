@@ -1,0 +1,18 @@
+  using System;
+
+namespace QualaTec.Erp.Service.BisonContracts.Post.LabelOrder {
+    public class LabelOrderPrintPalletContract {
+        public int Id { get; set; }
+        public int BatchNumber { get; set; }
+        public int NumberLabels { get; set; }
+        public string CountryOfOrigin { get; set; }
+        public DateTime PrintedDate { get; set; }
+        public DateTime PackedDate { get; set; }
+        public DateTime BestBeforeDate { get; set; }
+        public string PotatoSortCode { get; set; }
+        public string Barcode { get; set; }
+        public string GrowingNumber { get; set; }
+        public string DayOfYear { get; set; }
+        public string WeekDay { get; set; }
+    }
+}

@@ -1,0 +1,36 @@
+using System;
+
+namespace QualaTec.Erp.Service.FetchServices.Filters
+{
+    public class CurrentDeliveriesFilter
+    {
+        public string VendorId { get; set; }
+        public DateTime? FromDate { get; set; }
+        public DateTime? ToDate { get; set; }
+        public bool GetHistoricData { get; set; }
+
+        public override string ToString()
+        {
+            string toReturn = string.Empty;
+
+            if (!string.IsNullOrEmpty(VendorId))
+            {
+                toReturn += "&SLT_LNR=" + VendorId;
+            }
+            if (FromDate.HasValue)
+            {
+                toReturn += "&SLT_DATF=" + FromDate.Value.ToString("yyyyMMdd");
+            }
+            if (ToDate.HasValue)
+            {
+                toReturn += "&SLT_DATT=" + ToDate.Value.ToString("yyyyMMdd");
+            }
+            if (this.GetHistoricData)
+            {
+                toReturn += "&SLT_HIST=true";
+            }
+
+            return toReturn;
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace QualaTec.Erp.Service.BisonContracts.Fetch.Documents
+{
+    public class FreightPdfDocumentDateBisonContract
+    {
+        public int SHIPD { get; set; }
+    }
+}

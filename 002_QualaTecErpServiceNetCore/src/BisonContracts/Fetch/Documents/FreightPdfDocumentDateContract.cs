@@ -1,0 +1,21 @@
+using System;
+
+namespace QualaTec.Erp.Service.BisonContracts.Fetch.Documents
+{
+    public class FreightPdfDocumentDateContract
+    {
+        public FreightPdfDocumentDateContract(FreightPdfDocumentDateBisonContract bisonContract)
+        {
+            Date = Helpers.BisonConvertHelper.ConvertBisonDateToDateTime(bisonContract.SHIPD);
+        }
+        public FreightPdfDocumentDateContract(bool isUsedOnlyForTesting = false)
+        {
+            if (!isUsedOnlyForTesting)
+            {
+                throw new Exception("Can't use empty constructor. \r\nOnly used with BisonContract or for testing purpose!");
+            }
+        }
+
+        public DateTime Date { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace QualaTec.Erp.Service.BisonContracts.Fetch.Documents
+{
+    public class QualityPdfDocumentDateBisonContract
+    {
+        public int DATE { get; set; }
+    }
+}

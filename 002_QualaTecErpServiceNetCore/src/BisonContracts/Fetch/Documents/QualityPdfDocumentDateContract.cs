@@ -1,0 +1,21 @@
+using System;
+
+namespace QualaTec.Erp.Service.BisonContracts.Fetch.Documents
+{
+    public class QualityPdfDocumentDateContract
+    {
+        public QualityPdfDocumentDateContract(QualityPdfDocumentDateBisonContract bisonContract)
+        {
+            Date = Helpers.BisonConvertHelper.ConvertBisonDateToDateTime(bisonContract.DATE);
+        }
+        public QualityPdfDocumentDateContract(bool isUsedOnlyForTesting = false)
+        {
+            if (!isUsedOnlyForTesting)
+            {
+                throw new Exception("Can't use empty constructor. \r\nOnly used with BisonContract or for testing purpose!");
+            }
+        }
+
+        public DateTime Date { get; set; }
+    }
+}

@@ -1,0 +1,49 @@
+using QualaTec.Erp.Service.Helpers;
+using System;
+using System.Xml.Serialization;
+
+namespace QualaTec.Erp.Service.BisonContracts.Post.Label
+{
+	[XmlRoot("Record")]
+	public class PalletInformationUpdateBisonContract
+	{
+		public bool OVV { get; set; }
+		public int BRV { get; set; }
+		public int NETV { get; set; }
+		public string BAR { get; set; }
+		public int USED { get; set; }
+		public int PACKD { get; set; }
+		public string GROW { get; set; }
+		public int FYL { get; set; }
+
+		public PalletInformationUpdateBisonContract()
+		{
+			
+		}
+
+		public PalletInformationUpdateBisonContract(PalletInformationUpdateContract contract)
+		{
+			OVV = contract.IsWeightItem;
+			BRV = contract.GrossWeight;
+			BAR = contract.BatchNumber;
+			USED = BisonConvertHelper.ConvertDateTimeToBisonDate(contract.ExpirationDate);
+			PACKD = BisonConvertHelper.ConvertDateTimeToBisonDate(contract.PackDate);
+			GROW = contract.CultivationRound;
+			FYL = contract.Quantity;
+			NETV = contract.NetWeight;
+		}
+	}
+
+	public class PalletInformationUpdateContract
+	{
+		public string BatchNumber { get; set; }
+		public int GrossWeight { get; set; }
+		public int NetWeight { get; set; }
+		public string CultivationRound { get; set; }
+		public DateTime? ExpirationDate { get; set; }
+		public DateTime? PackDate { get; set; }
+		public int Quantity { get; set; }
+		public bool IsWeightItem { get; set; }
+	}
+
+}

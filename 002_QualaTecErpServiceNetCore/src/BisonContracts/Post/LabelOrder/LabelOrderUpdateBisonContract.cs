@@ -1,0 +1,15 @@
+using System.Xml.Serialization;
+
+namespace QualaTec.Erp.Service.BisonContracts.Post.LabelOrder
+{
+	[XmlRoot("Record")]
+	public class LabelOrderUpdateBisonContract
+	{
+		public int EID { get; set; }
+
+		public bool GET1 { get; set; }
+
+		public bool GET2 { get; set; }
+
+	}
+}

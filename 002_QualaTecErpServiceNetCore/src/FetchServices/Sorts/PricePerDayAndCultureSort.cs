@@ -1,0 +1,8 @@
+namespace QualaTec.Erp.Service.FetchServices.Sorts
+{
+    public enum PricePerDayAndCultureSort
+    {
+        ArticleId,
+        Date
+    }
+}

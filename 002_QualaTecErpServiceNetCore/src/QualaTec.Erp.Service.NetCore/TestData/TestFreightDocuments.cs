@@ -1,0 +1,56 @@
+using System.Collections.Generic;
+using QualaTec.Erp.Service.BisonContracts.Fetch.Freight;
+using QualaTec.Erp.Service.TestData.BaseRegister;
+
+namespace QualaTec.Erp.Service.TestData
+{
+    public class TestFreightDocuments
+    {
+        public static List<FreightDocumentContract> GetAll()
+        {
+            return new List<FreightDocumentContract>
+            {
+                WirahillOctoberFirst,
+                WirahillOctoberSecond
+            };
+        }
+
+        public static FreightDocumentContract WirahillOctoberFirst = new FreightDocumentContract(true)
+        {
+            FreightDocumentNumber = "0000001354",
+            SenderNo = TestVendors.TestVendorWirahill.Id,
+            ShipToName = TestVendors.TestVendorWirahill.Name,
+            ShipToAddress = TestVendors.TestVendorWirahill.Address2,
+            ShipToCity = TestVendors.TestVendorWirahill.City,
+            ShipToPostCode = TestVendors.TestVendorWirahill.PostCode,
+            Sender = TestVendors.TestVendorAlfredPedersen.Name,
+            SenderAddress = TestVendors.TestVendorAlfredPedersen.Address,
+            SenderCity = TestVendors.TestVendorAlfredPedersen.City,
+            SenderPostCode = TestVendors.TestVendorAlfredPedersen.PostCode,
+            DispatcherName = "AATESTUSR2",
+            QtyEURPallets = 3,
+            QtyGreyPlasticPallets = 4,
+            QtyPalletsOnTruck = 5,
+            RequestedShipmentDate = new System.DateTime(2021, 6, 20)
+        };
+
+        public static FreightDocumentContract WirahillOctoberSecond = new FreightDocumentContract(true)
+        {
+            FreightDocumentNumber = "0000001355",
+            SenderNo = TestVendors.TestVendorWirahill.Id,
+            ShipToName = TestVendors.TestVendorWirahill.Name,
+            ShipToAddress = TestVendors.TestVendorWirahill.Address2,
+            ShipToCity = TestVendors.TestVendorWirahill.City,
+            ShipToPostCode = TestVendors.TestVendorWirahill.PostCode,
+            Sender = TestVendors.TestVendorAlfredPedersen.Name,
+            SenderAddress = TestVendors.TestVendorAlfredPedersen.Address,
+            SenderCity = TestVendors.TestVendorAlfredPedersen.City,
+            SenderPostCode = TestVendors.TestVendorAlfredPedersen.PostCode,
+            DispatcherName = "AATESTUSR1",
+            QtyEURPallets = 3,
+            QtyGreyPlasticPallets = 4,
+            QtyPalletsOnTruck = 5,
+            RequestedShipmentDate = new System.DateTime(2021, 6, 21)
+        };
+    }
+}
