@@ -2,6 +2,7 @@ using Newtonsoft.Json.Linq;
 using QualaTec.Auth.Contract;
 using QualaTec.Auth.Contract.Models;
 using QualaTec.Auth.Contract.SharedInterfaces;
+using QualaTec.Erp.Service.BisonContracts.Fetch.Documents;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -1,0 +1,7 @@
+namespace QualaTec.Auth.Contract.SharedInterfaces
+{
+    public interface ISharedCloneable
+    {
+        object Clone();
+    }
+}
