@@ -2,8 +2,8 @@ namespace QualaTec.Erp.Service.PostServices
 {
     public interface ISendDataService
     {
-        object PostData(string webService, string method, string xmlString);
+        dynamic PostData(string webService, string method, string xmlString);
         ResponseData PostBodyData(string webService, string method, string xmlString);
-        object PostBodyDataJson(string webService, string method, string xmlString);
+        dynamic PostBodyDataJson(string webService, string method, string xmlString);
     }
 }

@@ -34,7 +34,7 @@ namespace QualaTec.Erp.Service.PostServices
         /// <param name="webService">webService: 'item-list'</param>
         /// <param name="method">method: 'get'</param>
         /// <param name="xmlString">xmlString: '&lt;item type="Artikel"&gt;&lt;&lt;keywort&gt;text&lt;/keywort&gt;&lt;/item&gt;'.</param>
-        public object PostData(string webService, string method, string xmlString)
+        public dynamic PostData(string webService, string method, string xmlString)
         {
             return Post(webService, method, xmlString);
         }
@@ -111,7 +111,7 @@ namespace QualaTec.Erp.Service.PostServices
         /// <param name="webService">webService: 'item-list', 'items', 'inventory-log', 'item-pictures', 'item-cost'</param>
         /// <param name="method">method: 'get', 'set', 'chk'</param>
         /// <param name="xmlString">xmlString: '&lt;item id="1001"/&gt;'.</param>        
-        public object PostBodyDataJson(string webService, string method, string xmlString)
+        public dynamic PostBodyDataJson(string webService, string method, string xmlString)
         {
             string url = $"{this._apiDomain}soa";
             try
