@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using QualaTec.Erp.Service.BisonContracts.Fetch;
+using QualaTec.Erp.Service.BisonContracts.Types;
 using QualaTec.Erp.Service.TestData.BaseRegister;
 
 namespace QualaTec.Erp.Service.TestData
@@ -27,7 +28,7 @@ namespace QualaTec.Erp.Service.TestData
 				PayToPostCode = TestVendors.TestVendorAlfredPedersen.PostCode,
 				PayToCity = TestVendors.TestVendorAlfredPedersen.City,
 				PostingDate = Now.AddDays(1),
-				VendorInvoiceId = TestVendors.TestVendorWirahill.Id,
+				VendorInvoiceId = TestVendors.TestVendorSolrilia.Id,
 				YourReference = "Reference",
 				Amount = 11280m,
 				AmountWithVAT = 12633.60m
@@ -45,7 +46,7 @@ namespace QualaTec.Erp.Service.TestData
 				PayToPostCode = TestVendors.TestVendorAlfredPedersen.PostCode,
 				PayToCity = TestVendors.TestVendorAlfredPedersen.City,
 				PostingDate = Now.AddDays(1),
-				VendorInvoiceId = TestVendors.TestVendorWirahill.Id,
+				VendorInvoiceId = TestVendors.TestVendorSolrilia.Id,
 				YourReference = "Reference",
 				Amount = 11280m,
 				AmountWithVAT = 12633.60m

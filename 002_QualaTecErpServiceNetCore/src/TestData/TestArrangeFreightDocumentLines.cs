@@ -16,7 +16,7 @@ namespace QualaTec.Erp.Service.TestData
             return _list;
         }
 
-        public static ArrangeFreightDocumentContract _0000001354_1 = new ArrangeFreightDocumentContract(IsTestData: true)
+        public static ArrangeFreightDocumentContract _0000001354_1 = new ArrangeFreightDocumentContract(isUsedOnlyForTesting: true)
         {
             FreightDocumentNumber = "0000001354",
             RowId = "1",
@@ -26,7 +26,7 @@ namespace QualaTec.Erp.Service.TestData
             PalletQuantity = 48
         };
 
-        public static ArrangeFreightDocumentContract _0000001354_2 = new ArrangeFreightDocumentContract(IsTestData: true)
+        public static ArrangeFreightDocumentContract _0000001354_2 = new ArrangeFreightDocumentContract(isUsedOnlyForTesting: true)
         {
             FreightDocumentNumber = "0000001354",
             RowId = "2",
@@ -36,7 +36,7 @@ namespace QualaTec.Erp.Service.TestData
             PalletQuantity = 48
         };
 
-        public static ArrangeFreightDocumentContract _0000001354_3 = new ArrangeFreightDocumentContract(IsTestData: true)
+        public static ArrangeFreightDocumentContract _0000001354_3 = new ArrangeFreightDocumentContract(isUsedOnlyForTesting: true)
         {
             FreightDocumentNumber = "0000001354",
             RowId = "3",
@@ -46,7 +46,7 @@ namespace QualaTec.Erp.Service.TestData
             PalletQuantity = 48
         };
 
-        public static ArrangeFreightDocumentContract _0000001354_4 = new ArrangeFreightDocumentContract(IsTestData: true)
+        public static ArrangeFreightDocumentContract _0000001354_4 = new ArrangeFreightDocumentContract(isUsedOnlyForTesting: true)
         {
             FreightDocumentNumber = "0000001354",
             RowId = "4",
@@ -56,7 +56,7 @@ namespace QualaTec.Erp.Service.TestData
             PalletQuantity = 48
         };
 
-        public static ArrangeFreightDocumentContract _0000001355_1 = new ArrangeFreightDocumentContract(IsTestData: true)
+        public static ArrangeFreightDocumentContract _0000001355_1 = new ArrangeFreightDocumentContract(isUsedOnlyForTesting: true)
         {
             FreightDocumentNumber = "0000001355",
             RowId = "1",
@@ -66,7 +66,7 @@ namespace QualaTec.Erp.Service.TestData
             PalletQuantity = 48
         };
 
-        public static ArrangeFreightDocumentContract _0000001355_2 = new ArrangeFreightDocumentContract(IsTestData: true)
+        public static ArrangeFreightDocumentContract _0000001355_2 = new ArrangeFreightDocumentContract(isUsedOnlyForTesting: true)
         {
             FreightDocumentNumber = "0000001355",
             RowId = "2",
@@ -76,7 +76,7 @@ namespace QualaTec.Erp.Service.TestData
             PalletQuantity = 48
         };
 
-        public static ArrangeFreightDocumentContract _0000001355_3 = new ArrangeFreightDocumentContract(IsTestData: true)
+        public static ArrangeFreightDocumentContract _0000001355_3 = new ArrangeFreightDocumentContract(isUsedOnlyForTesting: true)
         {
             FreightDocumentNumber = "0000001355",
             RowId = "3",

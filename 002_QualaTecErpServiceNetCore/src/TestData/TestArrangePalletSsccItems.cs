@@ -18,79 +18,79 @@ namespace QualaTec.Erp.Service.TestData
             };
         }
 
-        private static ArrangePalletSsccContract _0012345678901234102185 = new ArrangePalletSsccContract(IsTestData: true)
+        private static ArrangePalletSsccContract _0012345678901234102185 = new ArrangePalletSsccContract(isUsedOnlyForTesting: true)
         {
             Sscc = "0012345678901234111110100001111",
             ArticleId = TestArticles.TestArticleContractRutaBaga.Id,
             Quantity = 48
         };
-        private static ArrangePalletSsccContract _0012345678901235102186 = new ArrangePalletSsccContract(IsTestData: true)
+        private static ArrangePalletSsccContract _0012345678901235102186 = new ArrangePalletSsccContract(isUsedOnlyForTesting: true)
         {
             Sscc = "0012345678901234567810100002222",
             Quantity = 48,
             ArticleId = TestArticles.TestArticleContractLok.Id
         };
-        private static ArrangePalletSsccContract _0012345678901236102187 = new ArrangePalletSsccContract(IsTestData: true)
+        private static ArrangePalletSsccContract _0012345678901236102187 = new ArrangePalletSsccContract(isUsedOnlyForTesting: true)
         {
             Sscc = "0012345678901236222210100004444",
             Quantity = 48,
             ArticleId = TestArticles.TestArticleContractRodKal.Id
         };
-        private static ArrangePalletSsccContract _0012345678901237102188 = new ArrangePalletSsccContract(IsTestData: true)
+        private static ArrangePalletSsccContract _0012345678901237102188 = new ArrangePalletSsccContract(isUsedOnlyForTesting: true)
         {
             Sscc = "0012345678901237333310100005555",
             Quantity = 24,
             ArticleId = TestArticles.TestArticleContractRutaBaga.Id
         };
-        private static ArrangePalletSsccContract _0012345678901238102189 = new ArrangePalletSsccContract(IsTestData: true)
+        private static ArrangePalletSsccContract _0012345678901238102189 = new ArrangePalletSsccContract(isUsedOnlyForTesting: true)
         {
             Sscc = "0012345678901238444410100006666",
             Quantity = 48,
             ArticleId = TestArticles.TestArticleContractRutaBaga.Id
         };
-        private static ArrangePalletSsccContract _0012345678901239102190 = new ArrangePalletSsccContract(IsTestData: true)
+        private static ArrangePalletSsccContract _0012345678901239102190 = new ArrangePalletSsccContract(isUsedOnlyForTesting: true)
         {
             Sscc = "0012345678901239555510100007777",
             Quantity = 48,
             ArticleId = TestArticles.TestArticleContractRodKal.Id
         };
-        private static ArrangePalletSsccContract _0012345678901240102191 = new ArrangePalletSsccContract(IsTestData: true)
+        private static ArrangePalletSsccContract _0012345678901240102191 = new ArrangePalletSsccContract(isUsedOnlyForTesting: true)
         {
             Sscc = "0012345678901240666610100008888",
             Quantity = 48,
             ArticleId = TestArticles.TestArticleContractLok.Id
         };
-        private static ArrangePalletSsccContract _0012345678901240102192 = new ArrangePalletSsccContract(IsTestData: true)
+        private static ArrangePalletSsccContract _0012345678901240102192 = new ArrangePalletSsccContract(isUsedOnlyForTesting: true)
         {
             Sscc = "0012345678901240777710100009999",
             Quantity = 16,
             ArticleId = TestArticles.TestArticleContractLok.Id
         };
-        private static ArrangePalletSsccContract _0012345678901240102193 = new ArrangePalletSsccContract(IsTestData: true)
+        private static ArrangePalletSsccContract _0012345678901240102193 = new ArrangePalletSsccContract(isUsedOnlyForTesting: true)
         {
             Sscc = "0012345678901240888810100001212",
             Quantity = 48,
             ArticleId = TestArticles.TestArticleContractLok.Id
         };
-        private static ArrangePalletSsccContract _0012345678901236102194 = new ArrangePalletSsccContract(IsTestData: true)
+        private static ArrangePalletSsccContract _0012345678901236102194 = new ArrangePalletSsccContract(isUsedOnlyForTesting: true)
         {
             Sscc = "0012345678901236999910100001313",
             Quantity = 48,
             ArticleId = TestArticles.TestArticleContractRodKal.Id
         };
-        private static ArrangePalletSsccContract _0012345678901240102195 = new ArrangePalletSsccContract(IsTestData: true)
+        private static ArrangePalletSsccContract _0012345678901240102195 = new ArrangePalletSsccContract(isUsedOnlyForTesting: true)
         {
             Sscc = "0012345678901240121210100001414",
             Quantity = 48,
             ArticleId = TestArticles.TestArticleContractLok.Id
         };
-        private static ArrangePalletSsccContract _0012345678901240102196 = new ArrangePalletSsccContract(IsTestData: true)
+        private static ArrangePalletSsccContract _0012345678901240102196 = new ArrangePalletSsccContract(isUsedOnlyForTesting: true)
         {
             Sscc = "0012345678901240131310100001515",
             Quantity = 48,
             ArticleId = TestArticles.TestArticleContractLok.Id
         };
-        private static ArrangePalletSsccContract _0012345678901240102197 = new ArrangePalletSsccContract(IsTestData: true)
+        private static ArrangePalletSsccContract _0012345678901240102197 = new ArrangePalletSsccContract(isUsedOnlyForTesting: true)
         {
             Sscc = "0012345678901240141410100001616",
             Quantity = 48,

@@ -9,14 +9,14 @@ namespace QualaTec.Erp.Service.TestData
     {
         public static DateTime Now = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day);
 
-        public static CurrentDeliveryContract TestCurrentDeliveryTemplate = new CurrentDeliveryContract(IsTestData: true)
+        public static CurrentDeliveryContract TestCurrentDeliveryTemplate = new CurrentDeliveryContract(isUsedOnlyForTesting: true)
         {
             ArticleId = TestArticles.TestArticleContractRutaBaga.Id,
             ArticleDescription = TestArticles.TestArticleContractRutaBaga.Name,
             LineNumber = 10000,
             OrderQuantity = 5,
             QtyPerUnitOfMeasure = 5,
-            DocumentNumber = TestFreightDocuments.SolriliaOctoberFirst.FreightDocumentNumber,
+            DocumentNumber = TestFreightDocuments.WirahillOctoberFirst.FreightDocumentNumber,
             Quantity = 5,
             DirectUnitCost = 5,
             CultureId = TestCultures.TestCultureRutaBaga.Id,

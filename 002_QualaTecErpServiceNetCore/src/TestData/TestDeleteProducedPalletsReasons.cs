@@ -5,19 +5,19 @@ namespace QualaTec.Erp.Service.TestData
 {
     public class TestDeleteProducedPalletsReasons
     {
-        public static DeleteProducedPalletsReasonContract Discarded = new DeleteProducedPalletsReasonContract(IsTestData: true)
+        public static DeleteProducedPalletsReasonContract Discarded = new DeleteProducedPalletsReasonContract(isUsedOnlyForTesting: true)
         {
             Id = "900",
             Reason = "Discarded"
         };
 
-        public static DeleteProducedPalletsReasonContract DeliveredNotScanned = new DeleteProducedPalletsReasonContract(IsTestData: true)
+        public static DeleteProducedPalletsReasonContract DeliveredNotScanned = new DeleteProducedPalletsReasonContract(isUsedOnlyForTesting: true)
         {
             Id = "908",
             Reason = "Delivered, not scanned"
         };
 
-        public static DeleteProducedPalletsReasonContract OtherReason = new DeleteProducedPalletsReasonContract(IsTestData: true)
+        public static DeleteProducedPalletsReasonContract OtherReason = new DeleteProducedPalletsReasonContract(isUsedOnlyForTesting: true)
         {
             Id = "909",
             Reason = "Other reason"

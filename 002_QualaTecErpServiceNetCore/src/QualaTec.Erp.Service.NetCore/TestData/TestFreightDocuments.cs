@@ -18,11 +18,11 @@ namespace QualaTec.Erp.Service.TestData
         public static FreightDocumentContract WirahillOctoberFirst = new FreightDocumentContract(true)
         {
             FreightDocumentNumber = "0000001354",
-            SenderNo = TestVendors.TestVendorWirahill.Id,
-            ShipToName = TestVendors.TestVendorWirahill.Name,
-            ShipToAddress = TestVendors.TestVendorWirahill.Address2,
-            ShipToCity = TestVendors.TestVendorWirahill.City,
-            ShipToPostCode = TestVendors.TestVendorWirahill.PostCode,
+            SenderNo = TestVendors.TestVendorSolrilia.Id,
+            ShipToName = TestVendors.TestVendorSolrilia.Name,
+            ShipToAddress = TestVendors.TestVendorSolrilia.Address2,
+            ShipToCity = TestVendors.TestVendorSolrilia.City,
+            ShipToPostCode = TestVendors.TestVendorSolrilia.PostCode,
             Sender = TestVendors.TestVendorAlfredPedersen.Name,
             SenderAddress = TestVendors.TestVendorAlfredPedersen.Address,
             SenderCity = TestVendors.TestVendorAlfredPedersen.City,
@@ -37,11 +37,11 @@ namespace QualaTec.Erp.Service.TestData
         public static FreightDocumentContract WirahillOctoberSecond = new FreightDocumentContract(true)
         {
             FreightDocumentNumber = "0000001355",
-            SenderNo = TestVendors.TestVendorWirahill.Id,
-            ShipToName = TestVendors.TestVendorWirahill.Name,
-            ShipToAddress = TestVendors.TestVendorWirahill.Address2,
-            ShipToCity = TestVendors.TestVendorWirahill.City,
-            ShipToPostCode = TestVendors.TestVendorWirahill.PostCode,
+            SenderNo = TestVendors.TestVendorSolrilia.Id,
+            ShipToName = TestVendors.TestVendorSolrilia.Name,
+            ShipToAddress = TestVendors.TestVendorSolrilia.Address2,
+            ShipToCity = TestVendors.TestVendorSolrilia.City,
+            ShipToPostCode = TestVendors.TestVendorSolrilia.PostCode,
             Sender = TestVendors.TestVendorAlfredPedersen.Name,
             SenderAddress = TestVendors.TestVendorAlfredPedersen.Address,
             SenderCity = TestVendors.TestVendorAlfredPedersen.City,

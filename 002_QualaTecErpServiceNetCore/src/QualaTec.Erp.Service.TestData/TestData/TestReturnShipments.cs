@@ -62,7 +62,7 @@ namespace QualaTec.Erp.Service.TestData
             Description = TestArticles.TestArticleContractRutaBaga.Name,
             LineNo = 1,
             UnitOfMeasure = "KG",
-            DocumentNo = TestFreightDocuments.SolriliaOctoberFirst.FreightDocumentNumber,
+            DocumentNo = TestFreightDocuments.WirahillOctoberFirst.FreightDocumentNumber,
             No = TestArticles.TestArticleContractRutaBaga.Id,
             BuyFromVendorNo = TestVendors.TestVendorSolrilia.Id,
             LineAmountLcy = 5,

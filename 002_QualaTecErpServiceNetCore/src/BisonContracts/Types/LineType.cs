@@ -1,0 +1,7 @@
+namespace QualaTec.Erp.Service.BisonContracts.Types
+{
+    public enum LineType
+    {
+        Item = 2
+    }
+}
