@@ -733,7 +733,7 @@ namespace QualaTec.Erp.Service.FetchServices
 
             if (!list.Any())
             {
-                list.Add(new VendorToVendorConnectionContract
+                list.Add(new VendorToVendorConnectionContract(true)
                          {
                              SourceVendorId = vendorId,
                              VendorId = vendorId,
