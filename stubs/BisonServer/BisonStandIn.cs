@@ -1,9 +1,10 @@
 // Plain stand-in for the Bison ERP's web API, not the ERP itself. It answers the HTTP calls that the QualaTec
 // services make under their apiDomain, computing every answer from a JSON data file and the request:
-//   data file: { "WEB3100": [ {record}, ... ], "WEB3000": {record}, ..., "arrays": [ "WEB8800/fromweb", ... ] }
+//   data file: { "WEB3100": [ {record}, ... ], "WEB3000": {record}, "WEB3910/get": [ ... ], ..., "arrays": [ "WEB8800/fromweb", ... ] }
 //   GET  WS/{service}?method=list&...   equality filters (SLT_X=v or X=v, on records that have field X),
 //                                       orderBy/orderDir sort, start/limit page; data is an array, or the one
 //                                       object when the data file holds one object for the service
+//   GET  WS/{service}?method=m&... for another method m: the same as list, over the records under "{service}/m"
 //   GET  WS/{service}?method=getpdf&... the bytes of the first matching record's FILE field (base64 in the file)
 //   POST soa (form fields xml, service, method, _format) and WS/{service}?method=..&_format=json&_xml=...:
 //        the posted records are logged per service and method and answered back as data (JSON or XML)
@@ -166,12 +167,12 @@ namespace BisonServer
         private void AnswerGet(HttpListenerResponse response, string service, NameValueCollection query)
         {
             string method = query["method"];
-            JToken stored = _data[service];
+            JToken stored = _data[service + "/" + method] ?? _data[service];
             var all = stored is JArray array ? array.Children<JObject>().ToList()
                 : stored is JObject one ? new List<JObject> { one } : new List<JObject>();
             var matching = all.Where(r => Matches(r, query)).ToList();
 
-            if (method == "list")
+            if (method == "list" || _data[service + "/" + method] != null)
             {
                 IEnumerable<JObject> rows = matching;
                 string orderBy = query["orderBy"];
