@@ -18,7 +18,7 @@ namespace QualaTec.Erp.Service.TestData
       OrderQuantity = 10,
       ShipmentDate = Now,
       ToName = TestVendors.TestVendorSolrilia.Name,
-      FromName = TestVendors.TestVendorEvdaDor.Name,
+      FromName = TestVendors.TestVendorAlfredPedersen.Name,
       FromAddress = TestShipAddresses.TestShipAddressSolrilia1.Address,
       FromAddress2 = TestShipAddresses.TestShipAddressSolrilia1.Address2,
       FromAddressId = TestShipAddresses.TestShipAddressSolrilia1.Id,

@@ -5,7 +5,7 @@ using QualaTec.Erp.Service.Data;
 
 namespace QualaTec.Erp.Service.Helpers
 {
-    public class BisonConvertHelper
+    public static class BisonConvertHelper
     {
         public static SalesRowStatus ConvertSalesRowType(int type)
         {
@@ -112,7 +112,7 @@ namespace QualaTec.Erp.Service.Helpers
                     return DeliveryType.All;
             }
         }
-        public static DateTime ConvertBisonDateToDateTime(int date)
+        public static DateTime ConvertBisonDateToDateTime(this int date)
         {
             if (date == 0)
             {

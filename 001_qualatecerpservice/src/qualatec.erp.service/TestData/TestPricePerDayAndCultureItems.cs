@@ -21,7 +21,7 @@ namespace QualaTec.Erp.Service.TestData
             Description = TestArticles.TestArticleContractRutaBaga.Name,
             OrderNumber = "123456",
             ItemId = TestArticles.TestArticleContractRutaBaga.Id,
-            VendorId = TestVendors.TestVendorWirahill.Id,
+            VendorId = TestVendors.TestVendorSolrilia.Id,
             PalletTypeDescription = "Black Pallet",
             OrderQty = 2,
             ExpectedReceiptDate = Now,

@@ -1,6 +1,5 @@
 using QualaTec.Auth.Contract.Attributes;
 using QualaTec.Erp.Service.Helpers;
-using QualaTec.Erp.Service.Managers;
 
 namespace QualaTec.Erp.Service.BisonContracts.Post.LabelOrder
 {

@@ -4,7 +4,6 @@ using QualaTec.Auth.Contract.SharedInterfaces;
 using QualaTec.Erp.Service.BisonContracts.Fetch;
 using System.Collections.Generic;
 using System;
-using QualaTec.Erp.Service.BisonContracts.Fetch.Ship;
 using QualaTec.Erp.Service.BisonContracts.Fetch.TransportPortal;
 using QualaTec.Erp.Service.Data;
 using QualaTec.Erp.Service.BisonContracts.Fetch.Sync;

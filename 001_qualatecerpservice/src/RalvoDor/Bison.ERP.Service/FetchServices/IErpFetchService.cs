@@ -4,18 +4,13 @@ using System.Linq;
 using QualaTec.Auth.Contract.Models;
 using QualaTec.Erp.Service.BisonContracts.Fetch;
 using QualaTec.Erp.Service.BisonContracts.Fetch.Address;
-using QualaTec.Erp.Service.BisonContracts.Fetch.Cash;
 using QualaTec.Erp.Service.BisonContracts.Fetch.Documents;
 using QualaTec.Erp.Service.BisonContracts.Fetch.Freight;
 using QualaTec.Erp.Service.BisonContracts.Fetch.Label;
 using QualaTec.Erp.Service.BisonContracts.Fetch.Sync;
 using QualaTec.Erp.Service.BisonContracts.Fetch.TransportPortal;
-using QualaTec.Erp.Service.BisonContracts.SendReceive;
-using QualaTec.Erp.Service.BisonContracts.SendReceive.Base;
 using QualaTec.Erp.Service.BisonContracts.Types;
 using QualaTec.Erp.Service.Data;
-using QualaTec.Erp.Service.Destinat;
-using QualaTec.Erp.Service.Executor;
 using QualaTec.Erp.Service.FetchServices.Filters;
 
 namespace QualaTec.Erp.Service.FetchServices

@@ -1,4 +1,3 @@
-using QualaTec.Erp.Service.SharedInterfaces;
 using QualaTec.Auth.Contract.Attributes;
 
 namespace QualaTec.Erp.Service.BisonContracts.Post

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using QualaTec.Erp.Service.SharedInterfaces;
 using QualaTec.Auth.Contract.Attributes;
 
 namespace QualaTec.Erp.Service.BisonContracts.Post

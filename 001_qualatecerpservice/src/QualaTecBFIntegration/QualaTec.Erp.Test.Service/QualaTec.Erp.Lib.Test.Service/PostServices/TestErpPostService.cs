@@ -13,7 +13,6 @@ using QualaTec.Erp.Service.BisonContracts.Post.Transport;
 using QualaTec.Erp.Service.TestData;
 using QualaTec.Erp.Service.TestData.BaseRegister;
 using QualaTec.Erp.Service.TestData.Internal;
-using QualaTec.Erp.Service.TestData.Internal.PostData;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -240,7 +239,7 @@ namespace QualaTec.Erp.Service.PostServices
         {
             var shipAddressId = Guid.NewGuid().ToString();
             _sharedTestMemory.ShipAddresses
-                .Add(new ShipAddressContract(insertable: true)
+                .Add(new ShipAddressContract(isUsedOnlyForTesting: true)
                 {
                     Name = contract.Name,
                     Id = shipAddressId,
@@ -267,7 +266,7 @@ namespace QualaTec.Erp.Service.PostServices
             var toAddress = _sharedTestMemory.ShipAddresses
                 .FirstOrDefault(x => x.Id == insertContract.ToAddressCode);
 
-            _sharedTestMemory.OrderOngoings.Add(new OrderOngoingContract(insertable: true)
+            _sharedTestMemory.OrderOngoings.Add(new OrderOngoingContract(isUsedOnlyForTesting: true)
             {
                 Quantity = insertContract.OrderQuantity,
                 Description = TestArticles.TestArticleContractRutaBaga.Name,
@@ -291,8 +290,8 @@ namespace QualaTec.Erp.Service.PostServices
                 OrderType = 0,
                 ReferenceId = insertContract.ExternalDocumentNo,
                 ShippingTime = insertContract.ToTime.ToString(),
-                SourceId = TestVendors.TestVendorWirahill.Id,
-                SourceName = TestVendors.TestVendorWirahill.Name,
+                SourceId = TestVendors.TestVendorSolrilia.Id,
+                SourceName = TestVendors.TestVendorSolrilia.Name,
                 SourceType = 0,
                 ToAddress = toAddress.Address,
                 ToAddress2 = toAddress.Address2,
@@ -314,7 +313,7 @@ namespace QualaTec.Erp.Service.PostServices
             PalletInformationContract palletInfo = _sharedTestMemory.PalletInformations.FirstOrDefault(x => x.BatchNumber == updateContract.BatchNumber);
             if (palletInfo != null)
             {
-                _sharedTestMemory.ProducePallets.Add(new ProducePalletContract(insertable: true)
+                _sharedTestMemory.ProducePallets.Add(new ProducePalletContract(isUsedOnlyForTesting: true)
                 {
                     ArticleId = palletInfo.ArticleId,
                     Quantity = updateContract.Quantity,

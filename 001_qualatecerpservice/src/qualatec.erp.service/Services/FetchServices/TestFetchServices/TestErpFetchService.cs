@@ -9,7 +9,6 @@ using QualaTec.Erp.Service.BisonContracts.Fetch;
 using QualaTec.Erp.Service.FetchServices.Filters;
 using QualaTec.Erp.Service.TestData.BaseRegister;
 using QualaTec.Erp.Service.TestData.Sync;
-using QualaTec.Erp.Service.Services.FetchService;
 using QualaTec.Erp.Service.BisonContracts.Fetch.Freight;
 using QualaTec.Erp.Service.BisonContracts.Fetch.Label;
 using QualaTec.Erp.Service.BisonContracts.Fetch.Sync;
@@ -1389,6 +1388,67 @@ namespace QualaTec.Erp.Service.FetchServices
         public ErpFetchDataResult<List<CustomerOrderWithLinesContract>> GetParkedEdiCustomerOrdersWithLinesByCustomerId(DateTime from, string customerId = "", string chain = "", BisonListFilter filter = null)
         {
             return new ErpFetchDataResult<List<CustomerOrderWithLinesContract>>();
+        }
+
+        public ErpFetchDataResult<CustomerOrderWithLinesContract> GetParkedEdiCustomerOrderWithLinesByCustomerId(int orderId, BisonListFilter filter = null)
+        {
+            return new ErpFetchDataResult<CustomerOrderWithLinesContract>();
+        }
+
+        public ErpFetchDataResult<ArticleContract> GetArticle(string articleId, string vendorId = null)
+        {
+            ArticleContract data = _sharedTestMemory.Articles.FirstOrDefault(x => x.Id == articleId);
+            return new ErpFetchDataResult<ArticleContract>
+            {
+                COUNT = data != null ? 1 : 0,
+                data = data,
+                NbrOfRows = data != null ? 1 : 0
+            };
+        }
+
+        public ErpFetchDataResult<PriceCalculationNumbersContract> GetPriceCalculationNumbers(string articleId, string customerId, string vendorId)
+        {
+            return new ErpFetchDataResult<PriceCalculationNumbersContract>();
+        }
+
+        public ErpFetchDataResult<List<ProductionLineContract>> GetProductionLines(string vendorId, DateTime date)
+        {
+            return new ErpFetchDataResult<List<ProductionLineContract>>();
+        }
+
+        public ErpFetchDataResult<ProductionLineContract> GetProductionLine(string orderId, int line)
+        {
+            return new ErpFetchDataResult<ProductionLineContract>();
+        }
+
+        public ErpFetchDataResult<List<SyncSalesRowsContract>> GetSalesRowsSync(int syncDate, int syncTime, int limit)
+        {
+            return new ErpFetchDataResult<List<SyncSalesRowsContract>>();
+        }
+
+        public ErpFetchDataResult<List<TranslatedArticleNamesContract>> GetTranslatedArticleList(string articleId, List<string> languages, BisonListFilter filter = null)
+        {
+            return new ErpFetchDataResult<List<TranslatedArticleNamesContract>>();
+        }
+
+        public ErpFetchDataResult<List<TranslatedTextContract>> GetTranslatedCountryNames(List<string> countryCodes, BisonListFilter filter = null)
+        {
+            return new ErpFetchDataResult<List<TranslatedTextContract>>();
+        }
+
+        public ErpFetchDataResult<List<TranslatedTextContract>> GetTranslatedOriginText(List<string> countryCodes, BisonListFilter filter = null)
+        {
+            return new ErpFetchDataResult<List<TranslatedTextContract>>();
+        }
+
+        public ErpFetchDataResult<List<SplittedOrderContract>> GetSplittedOrders(List<SplittedOrdersFilter> orders, string vendorId, BisonListFilter filter = null)
+        {
+            return new ErpFetchDataResult<List<SplittedOrderContract>>();
+        }
+
+        public ErpFetchDataResult<List<DirectDeliveryWarehousePickingListItemContract>> GetToWarehouseDeliveryPickingListItems(string vendorId, string warehouseId, DateTime date, BisonListFilter filter = null)
+        {
+            return new ErpFetchDataResult<List<DirectDeliveryWarehousePickingListItemContract>>();
         }
 
         public void AddSyncArticleVendorConnection(IEnumerable<SyncArticleVendorConnectionContract> syncArticleVendorConnections)

@@ -21,7 +21,7 @@ namespace QualaTec.Erp.Service.TestData
             PayToPostCode = TestVendors.TestVendorAlfredPedersen.PostCode,
             PayToCity = TestVendors.TestVendorAlfredPedersen.City,
             PostingDate = Now.AddDays(1),
-            VendorInvoiceId = TestVendors.TestVendorWirahill.Id,
+            VendorInvoiceId = TestVendors.TestVendorSolrilia.Id,
             YourReference = "Reference",            
             Amount = 11280M,
             AmountWithVAT = 12633.60M
@@ -39,7 +39,7 @@ namespace QualaTec.Erp.Service.TestData
             PayToPostCode = TestVendors.TestVendorAlfredPedersen.PostCode,
             PayToCity = TestVendors.TestVendorAlfredPedersen.City,
             PostingDate = Now.AddDays(1),
-            VendorInvoiceId = TestVendors.TestVendorWirahill.Id,
+            VendorInvoiceId = TestVendors.TestVendorSolrilia.Id,
             YourReference = "Reference",
             Amount = 11280M,
             AmountWithVAT = 12633.60M

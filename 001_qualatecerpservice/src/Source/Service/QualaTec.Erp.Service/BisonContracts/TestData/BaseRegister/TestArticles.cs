@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using QualaTec.Erp.Service.BisonContracts.Fetch;
 using QualaTec.Erp.Service.BisonContracts.Fetch.Label;
+using QualaTec.Erp.Service.BisonContracts.Types;
 
 namespace QualaTec.Erp.Service.TestData.BaseRegister
 {
