@@ -9,7 +9,7 @@ namespace QualaTec.Erp.Service.TestData
     {
         public static DateTime Now = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day);
 
-        public static ReturnShipmentContract Template = new ReturnShipmentContract()
+        public static ReturnShipmentContract Template = new ReturnShipmentContract(true)
         {
             Quantity = 5M,
             Description = TestArticles.TestArticleContractRutaBaga.Name,

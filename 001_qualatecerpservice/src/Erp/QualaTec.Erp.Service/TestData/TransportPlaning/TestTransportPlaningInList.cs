@@ -7,7 +7,7 @@ namespace QualaTec.Erp.Service.TestData
     public class TestTransportPlaningInList
     {
 
-        public static TransportPlaningInContract Tågerups = new TransportPlaningInContract()
+        public static TransportPlaningInContract Tågerups = new TransportPlaningInContract(true)
         {
             VendorId = "100480",
             VendorName = "Lindvik Odling",
@@ -21,7 +21,7 @@ namespace QualaTec.Erp.Service.TestData
             OrderType = "ET"
         };
 
-        public static TransportPlaningInContract Tågerups2 = new TransportPlaningInContract()
+        public static TransportPlaningInContract Tågerups2 = new TransportPlaningInContract(true)
         {
             VendorId = "100480",
             VendorName = "Lindvik Odling",
@@ -35,7 +35,7 @@ namespace QualaTec.Erp.Service.TestData
             OrderType = "ET"
         };
 
-        public static TransportPlaningInContract Tågerups3 = new TransportPlaningInContract()
+        public static TransportPlaningInContract Tågerups3 = new TransportPlaningInContract(true)
         {
             VendorId = "100480",
             VendorName = "Lindvik Odling",
@@ -49,7 +49,7 @@ namespace QualaTec.Erp.Service.TestData
             OrderType = "ET"
         };
 
-        public static TransportPlaningInContract Poppelgården = new TransportPlaningInContract()
+        public static TransportPlaningInContract Poppelgården = new TransportPlaningInContract(true)
         {
             VendorId = "100540",
             VendorName = "Björkhaga Plantskola",
@@ -63,7 +63,7 @@ namespace QualaTec.Erp.Service.TestData
             OrderType = "ET"
         };
 
-        public static TransportPlaningInContract Källgården = new TransportPlaningInContract()
+        public static TransportPlaningInContract Källgården = new TransportPlaningInContract(true)
         {
             VendorId = "250282",
             VendorName = "Ängsbo Odlingar",
@@ -74,7 +74,7 @@ namespace QualaTec.Erp.Service.TestData
             OrderType = "IL"
         };
 
-        public static TransportPlaningInContract Källgården2 = new TransportPlaningInContract()
+        public static TransportPlaningInContract Källgården2 = new TransportPlaningInContract(true)
         {
             VendorId = "250282",
             VendorName = "Ängsbo Odlingar",

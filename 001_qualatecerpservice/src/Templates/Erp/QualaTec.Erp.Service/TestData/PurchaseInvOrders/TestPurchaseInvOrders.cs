@@ -9,7 +9,7 @@ namespace QualaTec.Erp.Service.TestData
     public class TestPurchaseInvOrders
     {
         public static DateTime Now = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day);
-        public static PurchaseInvoiceOrderHeaderContract TestPurchaseInvOrderHeaderTemplate = new PurchaseInvoiceOrderHeaderContract()
+        public static PurchaseInvoiceOrderHeaderContract TestPurchaseInvOrderHeaderTemplate = new PurchaseInvoiceOrderHeaderContract(true)
         {
             Id = "100",
             OrderId = "10",
@@ -27,7 +27,7 @@ namespace QualaTec.Erp.Service.TestData
             AmountWithVAT = 12633.60M
         };
 
-        public static PurchaseInvoiceOrderHeaderContract TestCreditInvOrderHeaderTemplate = new PurchaseInvoiceOrderHeaderContract()
+        public static PurchaseInvoiceOrderHeaderContract TestCreditInvOrderHeaderTemplate = new PurchaseInvoiceOrderHeaderContract(true)
         {
             Id = "100",
             OrderId = "10",
@@ -46,7 +46,7 @@ namespace QualaTec.Erp.Service.TestData
         };
 
 
-        public static PurchaseInvoiceOrderLineContract TestPurchaseInvOrderLineTemplate = new PurchaseInvoiceOrderLineContract()
+        public static PurchaseInvoiceOrderLineContract TestPurchaseInvOrderLineTemplate = new PurchaseInvoiceOrderLineContract(true)
         {
             HeaderId = "100",
             LineId = 10000,
@@ -78,7 +78,7 @@ namespace QualaTec.Erp.Service.TestData
             LineComment = "LineComment"
         };
 
-        public static PurchaseInvoiceOrderLineContract TestCreditInvOrderLineTemplate = new PurchaseInvoiceOrderLineContract()
+        public static PurchaseInvoiceOrderLineContract TestCreditInvOrderLineTemplate = new PurchaseInvoiceOrderLineContract(true)
         {
             HeaderId = "100",
             LineId = 10000,

@@ -9,7 +9,7 @@ namespace QualaTec.Erp.Service.TestData
     {
         public static DateTime Now = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day);
 
-        public static PurchaseOrderContract TestPurchaseOrderTemplate = new PurchaseOrderContract()
+        public static PurchaseOrderContract TestPurchaseOrderTemplate = new PurchaseOrderContract(true)
         {
             OrderId = 100,
             OrderLineId = 1000,
@@ -28,7 +28,7 @@ namespace QualaTec.Erp.Service.TestData
             RecycledPackingCode ="RBACK"
         };
 
-        public static PurchaseOrderContract TestPurchaseOrderTemplateRBack = new PurchaseOrderContract()
+        public static PurchaseOrderContract TestPurchaseOrderTemplateRBack = new PurchaseOrderContract(true)
         {
             OrderId = 100,
             OrderLineId = 100000,

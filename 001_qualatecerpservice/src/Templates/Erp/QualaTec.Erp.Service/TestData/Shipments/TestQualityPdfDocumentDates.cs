@@ -5,11 +5,11 @@ namespace QualaTec.Erp.Service.TestData
 {
     public class TestQualityPdfDocumentDates
     {
-        public static QualityPdfDocumentDateContract OctoberFirst = new QualityPdfDocumentDateContract()
+        public static QualityPdfDocumentDateContract OctoberFirst = new QualityPdfDocumentDateContract(true)
         {
             Date = TestQualityPdfDocuments.WirahillOctoberFirst.ShipmentDate
         };
-        public static QualityPdfDocumentDateContract OctoberSecond = new QualityPdfDocumentDateContract()
+        public static QualityPdfDocumentDateContract OctoberSecond = new QualityPdfDocumentDateContract(true)
         {
             Date = TestQualityPdfDocuments.WirahillOctoberSecond.ShipmentDate
         };

@@ -7,7 +7,7 @@ namespace QualaTec.Erp.Service.TestData.BaseRegister
 {
     public class TestArticles
     {
-        public static ArticleContract TestArticleContractDole = new ArticleContract
+        public static ArticleContract TestArticleContractDole = new ArticleContract(true)
         {
             Id = "99KÅ21-Dole",
             Name = "Kålrot RB x12kg Kedja (TEST Dole)",
@@ -21,7 +21,7 @@ namespace QualaTec.Erp.Service.TestData.BaseRegister
             ClassId = (int)ArticleClass.WarehouseClass
         };
 
-        public static ArticleContract TestArticleContractRutaBaga = new ArticleContract
+        public static ArticleContract TestArticleContractRutaBaga = new ArticleContract(true)
         {
             Id = "99KÅ20",
             Name = "Kålrot RB x12kg Kedja (TEST)",
@@ -35,7 +35,7 @@ namespace QualaTec.Erp.Service.TestData.BaseRegister
             ClassId = (int)ArticleClass.WarehouseClass
         };
 
-        public static ArticleContract TestArticleContractRutaBaga2 = new ArticleContract
+        public static ArticleContract TestArticleContractRutaBaga2 = new ArticleContract(true)
         {
             Id = "99KÅ20",
             Name = "Kålrot RB x12kg Kedja (TEST)",
@@ -49,7 +49,7 @@ namespace QualaTec.Erp.Service.TestData.BaseRegister
             ClassId = (int)ArticleClass.WarehouseClass
         };
 
-        public static ArticleContract TestArticleContractLok = new ArticleContract
+        public static ArticleContract TestArticleContractLok = new ArticleContract(true)
         {
             Id = "LÖ171",
             Name = "Lök gul strl. x1000kg (TEST)",
@@ -63,7 +63,7 @@ namespace QualaTec.Erp.Service.TestData.BaseRegister
             ClassId = (int)ArticleClass.WarehouseClass
         };
 
-        public static ArticleContract TestArticleContractRodKal = new ArticleContract
+        public static ArticleContract TestArticleContractRodKal = new ArticleContract(true)
         {
             Id = "RÖ111",
             Name = "Rödkål RB 200g x 12st (TEST)",
@@ -77,7 +77,7 @@ namespace QualaTec.Erp.Service.TestData.BaseRegister
             ClassId = (int)ArticleClass.WarehouseClass
         };
 
-        public static ArticleContract TestArticleContractRodKal2 = new ArticleContract
+        public static ArticleContract TestArticleContractRodKal2 = new ArticleContract(true)
         {
             Id = "RÖ112",
             Name = "Rödkål RB 10g x 6st (TEST)",
@@ -91,7 +91,7 @@ namespace QualaTec.Erp.Service.TestData.BaseRegister
             ClassId = (int)ArticleClass.WarehouseClass
         };
 
-        public static ArticleContract TestArticleContractReturBack = new ArticleContract
+        public static ArticleContract TestArticleContractReturBack = new ArticleContract(true)
         {
             Id = "RBACK",
             Name = "Pant RB (TEST)",
@@ -108,7 +108,7 @@ namespace QualaTec.Erp.Service.TestData.BaseRegister
 
         #region "Transport articles"
 
-        public static ArticleContract TestTransportArticleContractTransportPalletLocation = new ArticleContract
+        public static ArticleContract TestTransportArticleContractTransportPalletLocation = new ArticleContract(true)
         {
             Id = "TR25",
             Name = "TR 25 - Transport pallplats",
@@ -122,7 +122,7 @@ namespace QualaTec.Erp.Service.TestData.BaseRegister
             ClassId = (int)ArticleClass.WarehouseClass
         };
 
-        public static ArticleContract TestTransportArticleContractTransportMorning = new ArticleContract
+        public static ArticleContract TestTransportArticleContractTransportMorning = new ArticleContract(true)
         {
             Id = "TR110",
             Name = "Transport Förmiddag 09:30",
@@ -136,7 +136,7 @@ namespace QualaTec.Erp.Service.TestData.BaseRegister
             ClassId = (int)ArticleClass.WarehouseClass
         };
 
-        public static ArticleContract TestTransportArticleContractTransportAfternoon = new ArticleContract
+        public static ArticleContract TestTransportArticleContractTransportAfternoon = new ArticleContract(true)
         {
             Id = "TR111",
             Name = "Transport Eftermiddag 14:00",
@@ -150,7 +150,7 @@ namespace QualaTec.Erp.Service.TestData.BaseRegister
             ClassId = (int)ArticleClass.WarehouseClass
         };
 
-        public static ArticleContract TestTransportArticleContractTransportMiralio = new ArticleContract
+        public static ArticleContract TestTransportArticleContractTransportMiralio = new ArticleContract(true)
         {
             Id = "TR114",
             Name = "Transport Lager Norr",
@@ -164,7 +164,7 @@ namespace QualaTec.Erp.Service.TestData.BaseRegister
             ClassId = (int)ArticleClass.WarehouseClass
         };
 
-        public static ArticleContract TestTransportArticleContractTransportBooking = new ArticleContract
+        public static ArticleContract TestTransportArticleContractTransportBooking = new ArticleContract(true)
         {
             Id = "TR31",
             Name = "Transport Bokning",
@@ -178,7 +178,7 @@ namespace QualaTec.Erp.Service.TestData.BaseRegister
             ClassId = (int)ArticleClass.WarehouseClass
         };
 
-        public static ArticleContract TestTransportArticleContractTransportFlowerCarriage = new ArticleContract
+        public static ArticleContract TestTransportArticleContractTransportFlowerCarriage = new ArticleContract(true)
         {
             Id = "TR60",
             Name = "Transport blomvagn",
@@ -192,7 +192,7 @@ namespace QualaTec.Erp.Service.TestData.BaseRegister
             ClassId = (int)ArticleClass.WarehouseClass
         };
 
-        public static ArticleContract TestTransportArticleContractTransportZalroraEltalin = new ArticleContract
+        public static ArticleContract TestTransportArticleContractTransportZalroraEltalin = new ArticleContract(true)
         {
             Id = "TR122",
             Name = "Åkeri Exempel",
@@ -206,7 +206,7 @@ namespace QualaTec.Erp.Service.TestData.BaseRegister
             ClassId = (int)ArticleClass.WarehouseClass
         };
 
-        public static ArticleContract TestTransportArticleContractTransportArma = new ArticleContract
+        public static ArticleContract TestTransportArticleContractTransportArma = new ArticleContract(true)
         {
             Id = "TR118",
             Name = "Förpackning Exempel",
@@ -220,7 +220,7 @@ namespace QualaTec.Erp.Service.TestData.BaseRegister
             ClassId = (int)ArticleClass.WarehouseClass
         };
 
-        public static ArticleContract TestTransportArticleContractTransportGalleRix = new ArticleContract
+        public static ArticleContract TestTransportArticleContractTransportGalleRix = new ArticleContract(true)
         {
             Id = "TR121",
             Name = "Matkasse Exempel",
@@ -234,7 +234,7 @@ namespace QualaTec.Erp.Service.TestData.BaseRegister
             ClassId = (int)ArticleClass.WarehouseClass
         };
 
-        public static ArticleContract TestTransportArticleContractTransportReturnFlowerCarriage = new ArticleContract
+        public static ArticleContract TestTransportArticleContractTransportReturnFlowerCarriage = new ArticleContract(true)
         {
             Id = "TR61",
             Name = "Retur blomvagn/hyllplan",

@@ -21,13 +21,13 @@ namespace QualaTec.Erp.Service.TestData.Sync
                 if (vendors.Count > 0)
                 {
                     var index1 = rnd.Next(0, vendors.Count - 1);
-                    var syncArticleVendorConnection = new SyncArticleVendorConnectionContract { ArticleId = article.Id, VendorId = vendors[index1].Id, ModifiedDate = article.ModifiedDate };
+                    var syncArticleVendorConnection = new SyncArticleVendorConnectionContract(true) { ArticleId = article.Id, VendorId = vendors[index1].Id, ModifiedDate = article.ModifiedDate };
                     syncArticleVendorConnections.Add(syncArticleVendorConnection);
                     var index2 = rnd.Next(0, vendors.Count - 1);
 
                     if (index2 != index1)
                     {
-                        var syncArticleVendorConnection2 = new SyncArticleVendorConnectionContract {ArticleId = article.Id, VendorId = vendors[index2].Id, ModifiedDate = article.ModifiedDate};
+                        var syncArticleVendorConnection2 = new SyncArticleVendorConnectionContract(true) {ArticleId = article.Id, VendorId = vendors[index2].Id, ModifiedDate = article.ModifiedDate};
                         syncArticleVendorConnections.Add(syncArticleVendorConnection2);
                     }
                 }

@@ -7,7 +7,7 @@ namespace QualaTec.Erp.Service.TestData.Sync
     public class TestSyncArticles
     {
         public static DateTime Now = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
-        public static SyncArticleContract TemplateArticle = new SyncArticleContract
+        public static SyncArticleContract TemplateArticle = new SyncArticleContract(true)
         {
             Id = "10000",
             Description1 = "Full Description",

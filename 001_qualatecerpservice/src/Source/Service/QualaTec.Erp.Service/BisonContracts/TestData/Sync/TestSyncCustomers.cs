@@ -7,7 +7,7 @@ namespace QualaTec.Erp.Service.TestData.Sync
     public class TestSyncCustomers
     {
         public static DateTime Now = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day);
-        public static SyncCustomerContract TemplateVendor = new SyncCustomerContract
+        public static SyncCustomerContract TemplateVendor = new SyncCustomerContract(true)
         {
             Id = "99000000",
             Name = "Kunden AB",

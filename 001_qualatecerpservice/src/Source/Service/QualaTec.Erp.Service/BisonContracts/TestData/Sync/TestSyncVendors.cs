@@ -7,7 +7,7 @@ namespace QualaTec.Erp.Service.TestData.Sync
     public class TestSyncVendors
     {
         public static DateTime Now = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day);
-        public static SyncVendorContract TemplateVendor = new SyncVendorContract
+        public static SyncVendorContract TemplateVendor = new SyncVendorContract(true)
         {
             Id = "99000000",
             Name = "Leverantören AB",
