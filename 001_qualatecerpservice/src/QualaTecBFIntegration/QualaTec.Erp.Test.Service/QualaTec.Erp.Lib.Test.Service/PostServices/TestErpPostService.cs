@@ -395,7 +395,7 @@ namespace QualaTec.Erp.Service.PostServices
 
         public ForecastPostResponseContract PostForecast(ForecastPostContract contract)
         {
-            return new ForecastPostResponseContract(false);
+            return new ForecastPostResponseContract(true);
         }
 
         public ErpResponseData PostExportForecast(ForecastExportPostContract contract)
