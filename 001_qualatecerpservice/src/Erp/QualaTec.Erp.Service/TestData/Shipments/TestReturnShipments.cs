@@ -9,15 +9,15 @@ namespace QualaTec.Erp.Service.TestData
     {
         public static DateTime Now = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day);
 
-        public static ReturnShipmentContract Template = new ReturnShipmentContract()
+        public static ReturnShipmentContract Template = new ReturnShipmentContract(true)
         {
             Quantity = 5M,
             Description = TestArticles.TestArticleContractRutaBaga.Name,
             LineNo = 1,
             UnitOfMeasure = "KG",
-            DocumentNo = TestFreightDocuments.WirahillOctoberFirst.FreightDocumentNumber,
+            DocumentNo = TestFreightDocuments.SolriliaOctoberFirst.FreightDocumentNumber,
             No = TestArticles.TestArticleContractRutaBaga.Id,
-            BuyFromVendorNo = TestVendors.TestVendorWirahill.Id,
+            BuyFromVendorNo = TestVendors.TestVendorSolrilia.Id,
             LineAmountLcy = 5M,
             OrderQtyShipped = 2M,
             OrderUnitofMeasure = "KG",

@@ -9,7 +9,7 @@ namespace QualaTec.Erp.Service.TestData
     public class TestPurchaseInvOrders
     {
         public static DateTime Now = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day);
-        public static PurchaseInvoiceOrderHeaderContract TestPurchaseInvOrderHeaderTemplate = new PurchaseInvoiceOrderHeaderContract()
+        public static PurchaseInvoiceOrderHeaderContract TestPurchaseInvOrderHeaderTemplate = new PurchaseInvoiceOrderHeaderContract(true)
         {
             Id = "100",
             OrderId = "10",
@@ -21,13 +21,13 @@ namespace QualaTec.Erp.Service.TestData
             PayToPostCode = TestVendors.TestVendorAlfredPedersen.PostCode,
             PayToCity = TestVendors.TestVendorAlfredPedersen.City,
             PostingDate = Now.AddDays(1),
-            VendorInvoiceId = TestVendors.TestVendorWirahill.Id,
+            VendorInvoiceId = TestVendors.TestVendorSolrilia.Id,
             YourReference = "Reference",            
             Amount = 11280M,
             AmountWithVAT = 12633.60M
         };
 
-        public static PurchaseInvoiceOrderHeaderContract TestCreditInvOrderHeaderTemplate = new PurchaseInvoiceOrderHeaderContract()
+        public static PurchaseInvoiceOrderHeaderContract TestCreditInvOrderHeaderTemplate = new PurchaseInvoiceOrderHeaderContract(true)
         {
             Id = "100",
             OrderId = "10",
@@ -39,14 +39,14 @@ namespace QualaTec.Erp.Service.TestData
             PayToPostCode = TestVendors.TestVendorAlfredPedersen.PostCode,
             PayToCity = TestVendors.TestVendorAlfredPedersen.City,
             PostingDate = Now.AddDays(1),
-            VendorInvoiceId = TestVendors.TestVendorWirahill.Id,
+            VendorInvoiceId = TestVendors.TestVendorSolrilia.Id,
             YourReference = "Reference",
             Amount = 11280M,
             AmountWithVAT = 12633.60M
         };
 
 
-        public static PurchaseInvoiceOrderLineContract TestPurchaseInvOrderLineTemplate = new PurchaseInvoiceOrderLineContract()
+        public static PurchaseInvoiceOrderLineContract TestPurchaseInvOrderLineTemplate = new PurchaseInvoiceOrderLineContract(true)
         {
             HeaderId = "100",
             LineId = 10000,
@@ -78,7 +78,7 @@ namespace QualaTec.Erp.Service.TestData
             LineComment = "LineComment"
         };
 
-        public static PurchaseInvoiceOrderLineContract TestCreditInvOrderLineTemplate = new PurchaseInvoiceOrderLineContract()
+        public static PurchaseInvoiceOrderLineContract TestCreditInvOrderLineTemplate = new PurchaseInvoiceOrderLineContract(true)
         {
             HeaderId = "100",
             LineId = 10000,
