@@ -111,7 +111,7 @@ namespace QualaTec.Erp.Service.FetchServices
                             errorId = dd.errorId,
                             warning = dd.warning,
                             count = dd.COUNT,
-                            Rows = (dd.NbrOfRows == null) ? 1 : dd.NbrOfRows,
+                            NbrOfRows = (dd.NbrOfRows == null) ? 1 : dd.NbrOfRows,
                             data = new[] { dd.data },
                         };
 
@@ -153,7 +153,7 @@ namespace QualaTec.Erp.Service.FetchServices
                         errorId = dd.errorId,
                         warning = dd.warning,
                         count = 1,
-                        Rows = (dd.NbrOfRows == null) ? 1 : dd.NbrOfRows,
+                        NbrOfRows = (dd.NbrOfRows == null) ? 1 : dd.NbrOfRows,
                         data = dd.data[0],
                     };
 
