@@ -924,8 +924,7 @@ namespace QualaTec.Erp.Service.FetchServices
             var url = ApplyParametersToApiDomain("WS/WEB4102?method=list" +
                 "&SLT_DAT=" + BisonConvertHelper.ConvertDateTimeToBisonDate(date) +
                 "&SLT_LNR=" + vendorId +
-                "&SLT_LST=" + warehouseId +
-                (filter == null ? null : filter.ToString()));
+                "&SLT_LST=" + warehouseId, filter);
 
             var data = _requestService.GetData<List<DirectDeliveryWarehousePickingListItemBisonContract>>(url);
 
