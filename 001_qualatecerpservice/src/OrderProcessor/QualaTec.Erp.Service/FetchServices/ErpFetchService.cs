@@ -1198,8 +1198,8 @@ namespace QualaTec.Erp.Service.FetchServices
             var data = _requestService.GetData<CustomerOrderWithLinesBisonContract>(url);
             var result = new CustomerOrderWithLinesContract(data.data);
             var resultLines = new List<CustomerOrderWithLinesBisonContract.LineBisonContract>();
-            resultLines = _requestService.ConvertDynamicToListJson<CustomerOrderWithLinesBisonContract.LineBisonContract>(data.data);
-            result.Lines = resultLines.Select(x => new CustomerOrderWithLinesContract.LineContract(x)).ToList();
+            resultLines = _requestService.ConvertDynamicToListJson<CustomerOrderWithLinesBisonContract.LineBisonContract>(result.Lines);
+            result.OrderLines = resultLines.Select(x => new CustomerOrderWithLinesContract.LineContract(x)).ToList();
             
             return ErpFetchDataFactory<CustomerOrderWithLinesBisonContract, CustomerOrderWithLinesContract>.Create(
                data,
