@@ -946,7 +946,7 @@ namespace QualaTec.Erp.Service.FetchServices
 
         public ErpFetchDataResult<List<TranslatedArticleNamesContract>> GetTranslatedArticleList(string articleId, List<string> languages, BisonListFilter filter = null)
         {
-            var url = ApplyParametersToApiDomain("WS/WEB3030?method=list&AID=" + articleId + "&SLT_SPRK=" + string.Join(" ", languages));
+            var url = ApplyParametersToApiDomain("WS/WEB3030?method=list&AID=" + articleId + "&SLT_SPRK=" + string.Join(" ", languages), filter);
             var response = _requestService.GetData<List<TranslatedArticleNamesBisonContract>>(url);
 
             var result = response.data.Select(x => new TranslatedArticleNamesContract(x)).ToList();
