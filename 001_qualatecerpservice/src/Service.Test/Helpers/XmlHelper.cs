@@ -6,6 +6,7 @@ using System.Linq.Expressions;
 using System.Xml;
 using System.Xml.Linq;
 using System.Xml.Serialization;
+using QualaTec.Auth.Contract.Attributes;
 
 namespace QualaTec.Erp.Service.Helpers
 {
@@ -105,7 +106,8 @@ namespace QualaTec.Erp.Service.Helpers
         private static string SerializeClassToXml(object obj)
         {
             var tempSw = new StringWriter();
-            var xsSubmit = new XmlSerializer(obj.GetType());
+            var root = (SharedXmlRootAttribute)Attribute.GetCustomAttribute(obj.GetType(), typeof(SharedXmlRootAttribute));
+            var xsSubmit = new XmlSerializer(obj.GetType(), root == null ? null : new XmlRootAttribute(root.ElementName));
             var xmlTw = new XmlTextWriter(tempSw);
             xsSubmit.Serialize(xmlTw, obj);
             tempSw.Close();
