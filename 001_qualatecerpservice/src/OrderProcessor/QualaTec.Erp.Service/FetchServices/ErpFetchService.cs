@@ -924,8 +924,7 @@ namespace QualaTec.Erp.Service.FetchServices
             var url = ApplyParametersToApiDomain("WS/WEB4102?method=list" +
                 "&SLT_DAT=" + BisonConvertHelper.ConvertDateTimeToBisonDate(date) +
                 "&SLT_LNR=" + vendorId +
-                "&SLT_LST=" + warehouseId +
-                (filter == null ? null : filter.ToString()));
+                "&SLT_LST=" + warehouseId, filter);
 
             var data = _requestService.GetData<List<DirectDeliveryWarehousePickingListItemBisonContract>>(url);
 
@@ -947,7 +946,7 @@ namespace QualaTec.Erp.Service.FetchServices
 
         public ErpFetchDataResult<List<TranslatedArticleNamesContract>> GetTranslatedArticleList(string articleId, List<string> languages, BisonListFilter filter = null)
         {
-            var url = ApplyParametersToApiDomain("WS/WEB3030?method=list&AID=" + articleId + "&SLT_SPRK=" + string.Join(" ", languages));
+            var url = ApplyParametersToApiDomain("WS/WEB3030?method=list&AID=" + articleId + "&SLT_SPRK=" + string.Join(" ", languages), filter);
             var response = _requestService.GetData<List<TranslatedArticleNamesBisonContract>>(url);
 
             var result = response.data.Select(x => new TranslatedArticleNamesContract(x)).ToList();
@@ -1199,8 +1198,8 @@ namespace QualaTec.Erp.Service.FetchServices
             var data = _requestService.GetData<CustomerOrderWithLinesBisonContract>(url);
             var result = new CustomerOrderWithLinesContract(data.data);
             var resultLines = new List<CustomerOrderWithLinesBisonContract.LineBisonContract>();
-            resultLines = _requestService.ConvertDynamicToListJson<CustomerOrderWithLinesBisonContract.LineBisonContract>(data.data);
-            result.Lines = resultLines.Select(x => new CustomerOrderWithLinesContract.LineContract(x)).ToList();
+            resultLines = _requestService.ConvertDynamicToListJson<CustomerOrderWithLinesBisonContract.LineBisonContract>(result.Lines);
+            result.OrderLines = resultLines.Select(x => new CustomerOrderWithLinesContract.LineContract(x)).ToList();
             
             return ErpFetchDataFactory<CustomerOrderWithLinesBisonContract, CustomerOrderWithLinesContract>.Create(
                data,
