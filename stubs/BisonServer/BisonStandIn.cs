@@ -122,20 +122,10 @@ namespace BisonServer
 
         private void Answer(HttpListenerRequest request, HttpListenerResponse response)
         {
-            // The _xml parameter comes last and is not escaped by the caller, so it is cut off before parsing the rest.
             string raw = request.RawUrl;
             int q = raw.IndexOf('?');
             string path = Uri.UnescapeDataString(q < 0 ? raw : raw.Substring(0, q));
-            string query = q < 0 ? "" : raw.Substring(q + 1);
-            string xml = null;
-            int x = query.StartsWith("_xml=") ? 0 : query.IndexOf("&_xml=");
-            if (x >= 0)
-            {
-                xml = Uri.UnescapeDataString(query.Substring(query.IndexOf("_xml=", x) + 5));
-                query = query.Substring(0, x);
-            }
-
-            NameValueCollection fields = HttpUtility.ParseQueryString(query);
+            NameValueCollection fields = HttpUtility.ParseQueryString(q < 0 ? "" : raw.Substring(q + 1));
             path = path.StartsWith(_basePath) ? path.Substring(_basePath.Length) : null;
 
             if (request.HttpMethod == "POST" && path == "soa")
@@ -151,7 +141,7 @@ namespace BisonServer
             }
             else if (path != null && path.StartsWith("WS/") && request.HttpMethod == "POST")
             {
-                AnswerPost(response, path.Substring(3), fields["method"], xml, fields["_format"] == "json");
+                AnswerPost(response, path.Substring(3), fields["method"], fields["_xml"], fields["_format"] == "json");
             }
             else if (path != null && path.StartsWith("WS/") && request.HttpMethod == "GET")
             {

@@ -44,6 +44,7 @@ namespace QualaTec.Erp.Service.NetCore.Tests
             Assert.Equal(("Ann", "556677-8899", 1), (vendor.data.Name, vendor.data.OrganisationNumber, vendor.NbrOfRows));
             var reasons = fetch.GetReturnReasons();
             Assert.Equal(("Skadad", 1), (reasons.data.Single().Description, reasons.NbrOfRows));
+            Assert.Empty(fetch.GetReturnReasons(new BisonListFilter("CODE", SortTypes.Asc, 1, 1)).data);
 
             var label = fetch.GetLabelOrders(null, new LabelOrderFilter { LabelOrderType = LabelOrderType.InHouse }).data.Single();
             Assert.Equal((1, LabelDateType.BestBefore, OrderOriginType.WebOrder, "07", new DateTime(2024, 5, 2)),

@@ -52,9 +52,9 @@ namespace QualaTec.Erp.Service.NetCore.Tests
             Assert.Equal("{'RRN':'3','ANTK':'4.5'}", Logged("WEB3710", "update"));
 
             Assert.True(post.InsertShipAddress(new InsertShipAddressContract { Name = "Dock & Co", City = "Lund", CustomerId = "K1" }).Success);
-            Assert.True(post.UpdateShipAddress(new UpdateShipAddressContract { Id = "AD1", Name = "Gate", CustomerId = "K1" }).Success);
+            Assert.True(post.UpdateShipAddress(new UpdateShipAddressContract { Id = "AD1", Name = "Gate #4", CustomerId = "K1" }).Success);
             Assert.Equal("{'AD1':'Dock & Co','ORT':'Lund','KNR':'K1'}", Logged("WEB8850", "create"));
-            Assert.Equal("{'ADID':'AD1','AD1':'Gate','KNR':'K1'}", Logged("WEB8850", "update"));
+            Assert.Equal("{'ADID':'AD1','AD1':'Gate #4','KNR':'K1'}", Logged("WEB8850", "update"));
 
             Assert.True(post.InsertTransportOrder(new TransportOrderContract { CustomerId = "K1", VendorId = "100", Article = "A1",
                 ToDate = new DateTime(2024, 5, 3), ToTime = new DateTime(1, 1, 1, 7, 30, 0), QuantityPallets = 4, OrderQuantity = 2 }).Success);

@@ -15,7 +15,8 @@ namespace QualaTec.Erp.Service.Tests
       ""STORE"": ""S1"", ""KV1"": 8, ""OTYP"": ""ED"", ""ADID"": ""D1"", ""BLTI"": 20240305, ""EREF"": ""ref"", ""LST"": ""W1"", ""LST_BEN"": ""Main"", ""DAT"": 20240304 },
     { ""ROWID"": ""r2"", ""LNR"": ""V2"", ""KNR"": ""C1"", ""OTYP"": ""ED"", ""DAT"": 20240304 },
     { ""ROWID"": ""r3"", ""LNR"": ""V1"", ""KNR"": ""C1"", ""OTYP"": ""ET"", ""DAT"": 20240304 },
-    { ""ROWID"": ""r4"", ""LNR"": ""V1"", ""KNR"": ""C1"", ""OTYP"": ""ED"", ""DAT"": 20240304, ""ADID"": ""D2"" } ],
+    { ""ROWID"": ""r4"", ""LNR"": ""V1"", ""KNR"": ""C1"", ""OTYP"": ""ED"", ""DAT"": 20240304, ""ADID"": ""D2"" },
+    { ""ROWID"": ""r5"", ""LNR"": ""V1"", ""KNR"": ""C1"", ""OTYP"": ""IL"", ""DAT"": 20240304 } ],
   ""WEB4100/scan"": [ { ""ROWID"": ""r1"", ""EIDS"": 101, ""LNR"": ""V1"" }, { ""ROWID"": ""r9"", ""EIDS"": 102, ""LNR"": ""V1"" } ],
   ""WEB4102"": [ { ""ROWID"": ""w1"", ""LNR"": ""V1"", ""LST"": ""W1"", ""DAT"": 20240304, ""APP"": 40, ""LSTBEN"": ""Main"", ""BLTI"": 20240306 },
                { ""ROWID"": ""w2"", ""LNR"": ""V1"", ""LST"": ""W1"", ""DAT"": 20240304 }, { ""ROWID"": ""w3"", ""LNR"": ""V1"", ""LST"": ""W2"", ""DAT"": 20240304 } ],
@@ -34,6 +35,7 @@ namespace QualaTec.Erp.Service.Tests
             Assert.Equal(("r1", "A1", 5, "KRT", "Carrots", 101, "S1", 8, "ED"), (item.RowId, item.ArticleId, item.Quantity, item.PackTypeShort, item.ArticleDescription, item.BatchNumber, item.Store, item.QuantityOnOrder, item.DeliveryType));
             Assert.Equal(("C1", "Shop", "D1", new DateTime(2024, 3, 5), "ref", "W1", "Main"), (item.CustomerId, item.CustomerName, item.DeliveryAdressId, item.DeliveryDate, item.YourReference, item.WarehouseId, item.WarehouseName));
             Assert.Equal(2, erp.Fetch.GetDeliveryPickingListItems("V1", "C1", DeliveryType.ED, date).data.Count);
+            Assert.Equal("r5", Assert.Single(erp.Fetch.GetDeliveryPickingListItems("V1", "C1", DeliveryType.IL, date).data).RowId);
             Assert.Equal("r1", erp.Fetch.GetDeliveryPickingListItem("101", "V1").data.RowId);
 
             var warehouse = erp.Fetch.GetToWarehouseDeliveryPickingListItems("V1", "W1", date, new BisonListFilter("ROWID", SortTypes.Desc, 0, 5)).data;

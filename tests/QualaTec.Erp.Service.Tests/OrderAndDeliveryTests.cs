@@ -35,7 +35,7 @@ namespace QualaTec.Erp.Service.Tests
           "WEB8200": [ { "KNR": "C1", "ENTRYNO": 7, "ANR": "G1", "OLTI": 20240112, "PDELD": 20240113, "PAL": 3, "KVA": 30, "SHIPT": "080000" }, { "KNR": "C2", "ENTRYNO": 8 } ],
           "WEB8200/get": [ { "ENTRYNO": 7, "ANR": "G1" }, { "ENTRYNO": 8, "ANR": "G2" } ],
           "WEB3600": [ { "LNR": "V1", "PGR": "P", "ANR": "R1", "DATE": 20240109, "KVA": 2, "ORSAK": "DMG", "OTYP": "ET" }, { "LNR": "V1", "PGR": "X", "ANR": "R2" } ],
-          "WEB3601": [ { "CODE": "DMG", "TEXT": "Damaged" } ],
+          "WEB3601": [ { "CODE": "DMG", "TEXT": "Damaged" }, { "CODE": "LATE", "TEXT": "Late" } ],
           "WEB3515": [ { "AID": "A1", "KNR": "C1", "LNR": "V1", "FKPP": 120.5, "APP": 40, "FSM": true, "DMT": 1.5 }, { "AID": "A1", "KNR": "C1", "LNR": "V2", "FKPP": 99 } ]
         }
         """;
@@ -86,7 +86,7 @@ namespace QualaTec.Erp.Service.Tests
 
             var shipment = fetch.GetReturnShipments(null, new ReturnShipmentFilter { VendorId = "V1", CultureCode = "P" }).data.Single();
             Assert.Equal(("R1", new DateTime(2024, 1, 9), 2m, "DMG", "ET"), (shipment.DocumentNo, shipment.RequestedDeliveryDate, shipment.Quantity, shipment.ReturnReasonCode, shipment.OrderType));
-            Assert.Equal(("DMG", "Damaged"), fetch.GetReturnReasons().data.Select(x => (x.Code, x.Description)).Single());
+            Assert.Equal(("DMG", "Damaged"), fetch.GetReturnReasons(new BisonListFilter("CODE", SortTypes.Asc, 0, 1)).data.Select(x => (x.Code, x.Description)).Single());
 
             var numbers = fetch.GetPriceCalculationNumbers("A1", "C1", "V1").data;
             Assert.Equal((120.5m, 40, true, 1.5m), (numbers.FreightCostPerPallet, numbers.QuantityPerPallet, numbers.FromSweden, numbers.FuelSurcharge));

@@ -31,10 +31,10 @@ namespace QualaTec.Erp.Service.Tests
             var created = erp.Stand.Posted("WEB8850", "create").Single();
             Assert.Equal(("Nytt", "Gatan 3", "54321", "By", "08", "K2"), ((string)created["AD1"], (string)created["AD2"], (string)created["PNR"], (string)created["ORT"], (string)created["TEL"], (string)created["KNR"]));
 
-            var updated = erp.Post.UpdateShipAddress(new UpdateShipAddressContract { Id = "A2", Name = "Butik 2", Address2 = "Bakom", CustomerId = "K1" });
+            var updated = erp.Post.UpdateShipAddress(new UpdateShipAddressContract { Id = "A2", Name = "Ost & Fisk", Address2 = "Gata 9 #3", CustomerId = "K1" });
             Assert.True(updated.Success);
             var update = erp.Stand.Posted("WEB8850", "update").Single();
-            Assert.Equal(("A2", "Butik 2", "Bakom", "K1"), ((string)update["ADID"], (string)update["AD1"], (string)update["AD3"], (string)update["KNR"]));
+            Assert.Equal(("A2", "Ost & Fisk", "Gata 9 #3", "K1"), ((string)update["ADID"], (string)update["AD1"], (string)update["AD3"], (string)update["KNR"]));
 
             using var empty = new ErpStandIn("{}");
             Assert.Throws<SharedApiException>(() => empty.Fetch.GetShipAddress(new ShipAddressFilter { CustomerId = "K1", Code = "A1" }));

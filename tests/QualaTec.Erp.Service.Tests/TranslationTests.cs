@@ -12,7 +12,8 @@ namespace QualaTec.Erp.Service.Tests
                  { ""AID"": ""A1"", ""SPRK"": ""SV"", ""AB1"": ""Morot"" }, { ""AID"": ""A2"", ""SPRK"": ""EN"", ""AB1"": ""Leek"" } ],
   ""WEB3020"": [ { ""LANG"": ""EN"", ""APP"": ""LABELS_COUNTRY_NAME"", ""KOD"": ""SE"", ""TXT"": ""Sweden"" },
                  { ""LANG"": ""EN"", ""APP"": ""LABELS_COUNTRY_NAME"", ""KOD"": ""NO"", ""TXT"": ""Norway"" },
-                 { ""LANG"": ""EN"", ""APP"": ""LABELS_ORIGIN_TEXT"", ""KOD"": ""SE"", ""TXT"": ""Origin Sweden"" } ]
+                 { ""LANG"": ""EN"", ""APP"": ""LABELS_ORIGIN_TEXT"", ""KOD"": ""SE"", ""TXT"": ""Origin Sweden"" },
+                 { ""LANG"": ""EN"", ""APP"": ""LABELS_ORIGIN_TEXT"", ""KOD"": ""NO"", ""TXT"": ""Origin Norway"" } ]
 }";
 
         [Fact]
@@ -26,8 +27,8 @@ namespace QualaTec.Erp.Service.Tests
 
             var country = Assert.Single(erp.Fetch.GetTranslatedCountryNames(new List<string> { "SE" }).data);
             Assert.Equal(("EN", "LABELS_COUNTRY_NAME", "SE", "Sweden"), (country.ErpLanguageString, country.RequestedResourceName, country.LanguageCode, country.TranslatedResouceText));
-            Assert.Equal(new[] { "Sweden", "Norway" }, erp.Fetch.GetTranslatedCountryNames(null).data.Select(x => x.TranslatedResouceText));
-            Assert.Equal("Origin Sweden", Assert.Single(erp.Fetch.GetTranslatedOriginText(new List<string>()).data).TranslatedResouceText);
+            Assert.Equal("Norway", Assert.Single(erp.Fetch.GetTranslatedCountryNames(null, new BisonListFilter("KOD", SortTypes.Asc, 0, 1)).data).TranslatedResouceText);
+            Assert.Equal("Origin Sweden", Assert.Single(erp.Fetch.GetTranslatedOriginText(new List<string>(), new BisonListFilter("KOD", SortTypes.Desc, 0, 1)).data).TranslatedResouceText);
         }
     }
 }

@@ -92,6 +92,8 @@ namespace QualaTec.Erp.Service.Helpers
                     return "ED";
                 case DeliveryType.ET:
                     return "ET";
+                case DeliveryType.IL:
+                    return "IL";
                 case DeliveryType.All:
                 default:
                     return "";

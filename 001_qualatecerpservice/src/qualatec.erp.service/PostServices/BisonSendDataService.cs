@@ -40,7 +40,7 @@ namespace QualaTec.Erp.Service.PostServices
         }
         private object Post(string webService, string method, string xmlString)
         {
-            string url = $"{this._apiDomain}{webService}?method={method}&_format=json&_xml={xmlString}";
+            string url = $"{this._apiDomain}{webService}?method={method}&_format=json&_xml={Uri.EscapeDataString(xmlString)}";
             string result;
             dynamic d;
             try

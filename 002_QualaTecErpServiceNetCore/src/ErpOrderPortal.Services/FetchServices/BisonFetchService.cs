@@ -470,7 +470,7 @@ namespace QualaTec.Erp.Service.FetchServices
 
         public FetchData<List<ReturnReasonContract>> GetReturnReasons(BisonListFilter filter = null)
         {
-            var service = ApplyParametersToApiDomain("WS/WEB3601?method=list");
+            var service = ApplyParametersToApiDomain("WS/WEB3601?method=list", filter);
             var data = _request.GetData<List<ReturnReasonBisonContract>>(service);
 
             return FetchDataFactory<List<ReturnReasonBisonContract>,

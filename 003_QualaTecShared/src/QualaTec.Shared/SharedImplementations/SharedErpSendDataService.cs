@@ -148,7 +148,7 @@ namespace QualaTec.Shared.SharedImplementations
         private PostDataResponse PostDataInternal(string webService, string method, string xmlString)
         {
             var result = new PostDataResponse();
-            string url = this._apiDomain + webService + "?method=" + method + "&_format=json&_xml=" + xmlString;
+            string url = this._apiDomain + webService + "?method=" + method + "&_format=json&_xml=" + Uri.EscapeDataString(xmlString);
             result.Url = url;
             try
             {

@@ -615,7 +615,7 @@ namespace QualaTec.Erp.Service.FetchServices
 
         public ErpFetchDataResult<List<ReturnReasonContract>> GetReturnReasons(BisonListFilter filter = null)
         {
-            var url = ApplyParametersToApiDomain("WS/WEB3601?method=list");
+            var url = ApplyParametersToApiDomain("WS/WEB3601?method=list", filter);
 
             var data = _requestService.GetData<List<ReturnReasonBisonContract>>(url);
 
@@ -956,22 +956,22 @@ namespace QualaTec.Erp.Service.FetchServices
 
         public ErpFetchDataResult<List<TranslatedTextContract>> GetTranslatedCountryNames(List<string> countryCodes, BisonListFilter filter = null)
         {
-            return this.GetTranslations(new List<string> { "LABELS_COUNTRY_NAME" }, countryCodes);
+            return this.GetTranslations(new List<string> { "LABELS_COUNTRY_NAME" }, countryCodes, filter);
         }
 
         public ErpFetchDataResult<List<TranslatedTextContract>> GetTranslatedOriginText(List<string> countryCodes, BisonListFilter filter = null)
         {
-            return this.GetTranslations(new List<string> { "LABELS_ORIGIN_TEXT" }, countryCodes);
+            return this.GetTranslations(new List<string> { "LABELS_ORIGIN_TEXT" }, countryCodes, filter);
         }
 
-        private ErpFetchDataResult<List<TranslatedTextContract>> GetTranslations(List<string> keys, List<string> countryCodes)
+        private ErpFetchDataResult<List<TranslatedTextContract>> GetTranslations(List<string> keys, List<string> countryCodes, BisonListFilter listFilter)
         {
             var filter = "";
             if (countryCodes != null && countryCodes.Any())
             {
                 filter = "&SLT_KOD=" + string.Join(" ", countryCodes);
             }
-            var url = ApplyParametersToApiDomain("WS/WEB3020?method=list&SLT_APP=" + string.Join(" ", keys) + filter);
+            var url = ApplyParametersToApiDomain("WS/WEB3020?method=list&SLT_APP=" + string.Join(" ", keys) + filter, listFilter);
             var response = _requestService.GetData<List<TranslatedTextBisonContract>>(url);
 
             var result = response.data.Select(x => new TranslatedTextContract(x)).ToList();
