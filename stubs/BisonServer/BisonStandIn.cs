@@ -1,13 +1,17 @@
 // Plain stand-in for the Bison ERP's web API, not the ERP itself. It answers the HTTP calls that the QualaTec
 // services make under their apiDomain, computing every answer from a JSON data file and the request:
 //   data file: { "WEB3100": [ {record}, ... ], "WEB3000": {record}, "WEB3910/get": [ ... ], ..., "arrays": [ "WEB8800/fromweb", ... ] }
-//   GET  WS/{service}?method=list&...   equality filters (SLT_X=v or X=v, on records that have field X),
+//   GET  WS/{service}?method=list&...   equality filters (SLT_X=v or X=v, on records that have field X, or field
+//                                       SLT_X when they have it; an empty v is no filter, v may list codes split by
+//                                       spaces or commas; SLT_XF / SLT_XT are a range on X, 0 open; xml=<..> leaves
+//                                       are fields with their allowed values), the last of a repeated parameter counts,
 //                                       orderBy/orderDir sort, start/limit page; data is an array, or the one
 //                                       object when the data file holds one object for the service
 //   GET  WS/{service}?method=m&... for another method m: the same as list, over the records under "{service}/m"
 //   GET  WS/{service}?method=getpdf&... the bytes of the first matching record's FILE field (base64 in the file)
 //   POST soa (form fields xml, service, method, _format) and WS/{service}?method=..&_format=json&_xml=...:
-//        the posted records are logged per service and method and answered back as data (JSON or XML)
+//        the posted records are logged per service and method and answered back as data (JSON or XML); the data
+//        file's "ids": { "WEB8850/create": "ADID" } gives each posted record lacking that field the next number
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -156,6 +160,11 @@ namespace BisonServer
 
         private void AnswerGet(HttpListenerResponse response, string service, NameValueCollection query)
         {
+            foreach (string key in query.AllKeys.Where(k => k != null))
+            {
+                query[key] = query.GetValues(key).Last(); // a parameter given twice counts once, with its last value
+            }
+
             string method = query["method"];
             JToken stored = _data[service + "/" + method] ?? _data[service];
             var all = stored is JArray array ? array.Children<JObject>().ToList()
@@ -242,7 +251,8 @@ namespace BisonServer
                 return;
             }
 
-            var logged = records.Select(r => ToJson(r) as JObject ?? new JObject()).ToList();
+            string idField = (string)_data["ids"]?[service + "/" + method];
+            var logged = new List<JObject>();
             lock (_posted)
             {
                 if (!_posted.TryGetValue(service + "/" + method, out var list))
@@ -250,7 +260,16 @@ namespace BisonServer
                     _posted[service + "/" + method] = list = new List<JObject>();
                 }
 
-                list.AddRange(logged);
+                foreach (var record in records)
+                {
+                    if (idField != null && record.Element(idField) == null)
+                    {
+                        record.Add(new XElement(idField, list.Count + 1)); // the number the ERP gives to a new record
+                    }
+
+                    logged.Add(ToJson(record) as JObject ?? new JObject());
+                    list.Add(logged.Last());
+                }
             }
 
             bool asArray = records.Count > 1 || (_data["arrays"] as JArray)?.Any(a => (string)a == service + "/" + method) == true;
@@ -272,21 +291,42 @@ namespace BisonServer
 
         private static bool Matches(JObject record, NameValueCollection query)
         {
-            foreach (string key in query.AllKeys)
+            var filters = query.AllKeys.Where(k => k != null && !NotFilters.Contains(k) && query[k] != "").SelectMany(k => Filters(k, query[k]));
+            foreach (var (name, field, values) in filters)
             {
-                if (key == null || NotFilters.Contains(key))
+                if (record.TryGetValue(name, out JToken value) || record.TryGetValue(field, out value))
                 {
-                    continue;
+                    if (!values.Any(v => string.Equals(Text(value), v, StringComparison.OrdinalIgnoreCase)))
+                    {
+                        return false;
+                    }
                 }
-
-                string field = key.StartsWith("SLT_") ? key.Substring(4) : key;
-                if (record.TryGetValue(field, out JToken value) && !string.Equals(Text(value), query[key], StringComparison.OrdinalIgnoreCase))
+                else if ((field.EndsWith("F") || field.EndsWith("T")) && values[0] != "0" && record.TryGetValue(field.Substring(0, field.Length - 1), out value))
                 {
-                    return false;
+                    int compared = CompareValues(value, new JValue(values[0]));
+                    if (field.EndsWith("F") ? compared < 0 : compared > 0)
+                    {
+                        return false;
+                    }
                 }
             }
 
             return true;
+        }
+
+        // The filters of one parameter: the record field it names, or a field named like the parameter itself, with the
+        // values that match (the whole value or one of the codes it lists); the xml parameter names fields by its leaves.
+        private static IEnumerable<(string Name, string Field, string[] Values)> Filters(string key, string value)
+        {
+            if (key == "xml")
+            {
+                return XElement.Parse("<root>" + value + "</root>").Descendants().Where(e => !e.HasElements)
+                    .GroupBy(e => e.Name.LocalName).Select(g => (g.Key, g.Key, g.Select(e => e.Value).ToArray()));
+            }
+
+            string field = key.StartsWith("SLT_") ? key.Substring(4) : key;
+            var values = new[] { value }.Concat(value.Split(new[] { ' ', ',' }, StringSplitOptions.RemoveEmptyEntries)).ToArray();
+            return new[] { (key, field, values) };
         }
 
         private static string Text(JToken token)

@@ -18,6 +18,7 @@ namespace QualaTec.Erp.Service.NetCore.Tests
   ""WEB3100"": [ { ""LNR"": ""100"", ""NAMN"": ""Ann"", ""ORG"": ""5566778899"" }, { ""LNR"": ""200"", ""NAMN"": ""Bo"" },
                { ""LNR"": ""300"", ""NAMN"": ""Cy"" }, { ""LNR"": ""400"", ""NAMN"": ""Di"" } ],
   ""WEB3601"": { ""CODE"": ""R1"", ""TEXT"": ""Skadad"" },
+  ""WEB3110"": [ { ""SLT_LNR"": ""100"", ""LNR"": ""200"", ""NAMN"": ""Bo"" }, { ""SLT_LNR"": ""300"", ""LNR"": ""400"" } ],
   ""WEB3300"": [ { ""EID"": 1, ""ETY"": 4, ""LNR"": ""100"", ""SHIPDATE"": 20240502, ""LBLT"": 7, ""LBDT"": 2, ""OUR"": 2, ""GET1"": false, ""GET2"": false },
                { ""EID"": 2, ""ETY"": 1, ""LNR"": ""100"", ""SHIPDATE"": 20240503, ""LBLT"": 12, ""LBDT"": 1, ""OUR"": 1, ""GET1"": false, ""GET2"": false } ],
   ""WEB3710"": [ { ""RRN"": 1, ""ANTK"": 4.5, ""KOSL"": ""EUR"", ""GMA"": ""Potatis"", ""PLN"": ""F1"", ""LNR"": ""100"" }, { ""RRN"": 2, ""PLN"": ""F2"", ""LNR"": ""100"" } ],
@@ -42,6 +43,8 @@ namespace QualaTec.Erp.Service.NetCore.Tests
             Assert.Equal((4, 2, "300 200"), (vendors.COUNT, vendors.NbrOfRows, string.Join(" ", vendors.data.Select(x => x.Id))));
             var vendor = fetch.GetVendor("100");
             Assert.Equal(("Ann", "556677-8899", 1), (vendor.data.Name, vendor.data.OrganisationNumber, vendor.NbrOfRows));
+            var link = fetch.GetVendorToVendorConnections("100").data.Single();
+            Assert.Equal(("100", "200", "Bo"), (link.SourceVendorId, link.VendorId, link.VendorName));
             var reasons = fetch.GetReturnReasons();
             Assert.Equal(("Skadad", 1), (reasons.data.Single().Description, reasons.NbrOfRows));
             Assert.Empty(fetch.GetReturnReasons(new BisonListFilter("CODE", SortTypes.Asc, 1, 1)).data);

@@ -15,7 +15,7 @@ namespace QualaTec.Erp.Service.Tests
           "WEB3000": [ { "PGR": "P", "BEN": "Potatis", "ODL": 1, "PUB": true }, { "PGR": "M", "BEN": "Morot", "ODL": 0, "PUB": false } ],
           "WEB3100": [ { "LNR": "1", "NAMN": "Ann", "PGR": "P", "ORG": "5561234567", "EJN": true, "CFRA": 2, "SMAK": "IP1", "VXTPNR": "PP" },
                        { "LNR": "2", "NAMN": "Bo", "PGR": "P" }, { "LNR": "3", "NAMN": "Cy", "PGR": "P" }, { "LNR": "4", "NAMN": "Di", "PGR": "M" } ],
-          "WEB3110": [ { "LNR": "7", "NAMN": "Sju" } ],
+          "WEB3110": [ { "SLT_LNR": "1", "LNR": "7", "NAMN": "Sju" } ],
           "WEB3200": [ { "PGR": "P", "PGR_BEN": "Potatis", "LNR": "1", "LNR_BEN": "Ann", "ODL": 2, "MS": "1" }, { "PGR": "P", "LNR": "2", "MS": "0" } ],
           "WEB3210": [ { "SPGR": "PF", "PGR": "P", "SPGR_BEN": "Fast", "LNR": "1", "LNR_BEN": "Ann", "ODL": 1 }, { "SPGR": "MX", "PGR": "M", "LNR": "1" } ],
           "WEB8100": [ { "KNR": "K1", "NAMN": "Kund", "LAND": "SE", "CRELIM": 500, "MOMSREG": "SE1", "EBNRJN": true } ],
@@ -48,8 +48,8 @@ namespace QualaTec.Erp.Service.Tests
             Assert.Equal(("P", "Potatis", "1", "Ann", 2), (member.CultureId, member.CultureName, member.VendorId, member.VendorName, member.GrowingType));
             var sub = fetch.GetVendorSubCultureConnections(null, "P", "1").data.Single();
             Assert.Equal(("P", "PF", "Fast", "Ann", 1), (sub.CultureId, sub.SubCultureId, sub.SubCultureName, sub.VendorName, sub.GrowingType));
-            var link = fetch.GetVendorToVendorConnections("7").data.Single();
-            Assert.Equal(("7", "7", "Sju"), (link.SourceVendorId, link.VendorId, link.VendorName));
+            var link = fetch.GetVendorToVendorConnections("1").data.Single();
+            Assert.Equal(("1", "7", "Sju"), (link.SourceVendorId, link.VendorId, link.VendorName));
 
             var customer = fetch.GetCustomer("K1").data;
             Assert.Equal(("Kund", "SE", 500, "SE1", true), (customer.Name, customer.CountryRegionCode, customer.CreditLimit, customer.VatRegistrationNumber, customer.ExtDocNoMandatory));

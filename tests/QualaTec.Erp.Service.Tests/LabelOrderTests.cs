@@ -42,7 +42,7 @@ namespace QualaTec.Erp.Service.Tests
             var sorted = fetch.GetLabelOrders(new BisonListFilter("EID", SortTypes.Desc, 0, 2), new LabelOrderFilter { LabelOrderType = LabelOrderType.Vendor });
             Assert.Equal(2, sorted.COUNT);
             Assert.Equal(new[] { 4, 1 }, sorted.data.Select(x => x.Id));
-            Assert.Equal(new[] { 3 }, fetch.GetLabelOrders("V1", new List<int> { 3 }).data.Select(x => x.Id));
+            Assert.Equal(new[] { 1, 3 }, fetch.GetLabelOrders("V1", new List<int> { 1, 3 }).data.Select(x => x.Id));
             Assert.Equal(4, fetch.GetLabelOrder("V2", 4).data.Id);
 
             var minimal = fetch.GetLabelOrdersMinimal("V1", false, OrderOriginType.NoFilter, day, day).data;

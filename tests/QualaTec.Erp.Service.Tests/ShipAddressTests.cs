@@ -12,7 +12,8 @@ namespace QualaTec.Erp.Service.Tests
         {
           "WEB8850": [ { "ADID": "A1", "AD1": "Lager", "AD2": "Vägen 1", "AD3": "Port 2", "PNR": "12345", "ORT": "Ort", "TEL": "070", "KNR": "K1" },
                        { "ADID": "A2", "AD1": "Butik", "KNR": "K1" }, { "ADID": "A1", "AD1": "Annan", "KNR": "K2" } ],
-          "WEB8850/get": [ { "ADID": "A1", "AD1": "Lager", "KNR": "K1" }, { "ADID": "A2", "AD1": "Butik", "KNR": "K1" } ]
+          "WEB8850/get": [ { "ADID": "A1", "AD1": "Lager", "KNR": "K1" }, { "ADID": "A2", "AD1": "Butik", "KNR": "K1" } ],
+          "ids": { "WEB8850/create": "ADID" }
         }
         """;
 
@@ -27,7 +28,7 @@ namespace QualaTec.Erp.Service.Tests
             Assert.Equal("Butik", erp.Fetch.GetShipAddress(new ShipAddressFilter { CustomerId = "K1", Code = "A2" }).data.Name);
 
             var inserted = erp.Post.InsertShipAddress(new InsertShipAddressContract { Name = "Nytt", Address = "Gatan 3", PostCode = "54321", City = "By", Phone = "08", CustomerId = "K2" });
-            Assert.True(inserted.Success);
+            Assert.Equal((true, "1"), (inserted.Success, inserted.Id));
             var created = erp.Stand.Posted("WEB8850", "create").Single();
             Assert.Equal(("Nytt", "Gatan 3", "54321", "By", "08", "K2"), ((string)created["AD1"], (string)created["AD2"], (string)created["PNR"], (string)created["ORT"], (string)created["TEL"], (string)created["KNR"]));
 

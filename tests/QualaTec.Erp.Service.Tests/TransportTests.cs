@@ -41,6 +41,7 @@ namespace QualaTec.Erp.Service.Tests
 
             var customer = erp.Fetch.GetTransportCustomers(date, DeliveryType.ED, "V1").data.Single();
             Assert.Equal(("C1", "Shop", 12, "AD1"), (customer.Id, customer.Name, customer.TotalQuantity, customer.DeliveryId));
+            Assert.Equal(2, erp.Fetch.GetTransportCustomers(date, DeliveryType.All, "V1").data.Count);
 
             var post = erp.Post;
             Assert.True(post.InsertTransportOrder(new TransportOrderContract
