@@ -169,7 +169,8 @@ namespace BisonServer
             JToken stored = _data[service + "/" + method] ?? _data[service];
             var all = stored is JArray array ? array.Children<JObject>().ToList()
                 : stored is JObject one ? new List<JObject> { one } : new List<JObject>();
-            var matching = all.Where(r => Matches(r, query)).ToList();
+            var filters = query.AllKeys.Where(k => k != null && !NotFilters.Contains(k) && query[k] != "").SelectMany(k => Filters(k, query[k])).ToList();
+            var matching = all.Where(r => Matches(r, filters)).ToList();
 
             if (method == "list" || _data[service + "/" + method] != null)
             {
@@ -289,9 +290,8 @@ namespace BisonServer
             }
         }
 
-        private static bool Matches(JObject record, NameValueCollection query)
+        private static bool Matches(JObject record, List<(string Name, string Field, string[] Values)> filters)
         {
-            var filters = query.AllKeys.Where(k => k != null && !NotFilters.Contains(k) && query[k] != "").SelectMany(k => Filters(k, query[k]));
             foreach (var (name, field, values) in filters)
             {
                 if (record.TryGetValue(name, out JToken value) || record.TryGetValue(field, out value))
