@@ -25,7 +25,8 @@ namespace QualaTec.Shared.Tests
                { ""LNR"": ""3"", ""NAMN"": ""Cy"", ""TYP"": ""A"" },
                { ""LNR"": ""4"", ""NAMN"": ""Di"", ""TYP"": ""B"" } ],
   ""WEB3000"": { ""LNR"": ""P1"", ""NAMN"": ""Potatis"" },
-  ""WEB3700"": [ { ""LNR"": ""1"", ""PLN"": ""7"", ""FILE"": ""JVBERi0xLjQ="" } ]
+  ""WEB3700"": [ { ""LNR"": ""1"", ""PLN"": ""7"", ""FILE"": ""JVBERi0xLjQ="" },
+               { ""LNR"": ""2"", ""FILE"": ""eyJzdWNjZXNzIjpmYWxzZSwibWVzc2FnZSI6IkxvY2tlZCIsImRhdGEiOlt7IkxOUiI6IjEifV19"" } ]
 }";
 
         [Fact]
@@ -43,6 +44,7 @@ namespace QualaTec.Shared.Tests
             Assert.Equal("Ann", single.data.NAMN);
             var wrapped = service.GetData<List<VendorRecord>>(stand.Url + "WS/WEB3000?method=list");
             Assert.Equal("Potatis", wrapped.data.Single().NAMN);
+            Assert.Empty(service.GetData<VendorRecord[]>(stand.Url + "WS/WEB3000?method=list&SLT_LNR=P9").data);
 
             Assert.Equal(new[] { "11" }, service.ConvertDynamicToListJson<VendorRecord>(single.data.Suppliers).Select(s => s.LNR));
             Assert.Equal(new[] { "21", "22" }, service.ConvertDynamicToListJson<VendorRecord>(page.data.Single().Suppliers).Select(s => s.LNR));
@@ -82,6 +84,9 @@ namespace QualaTec.Shared.Tests
 
             var read = Assert.Throws<SharedApiException>(() => request.GetData<List<VendorRecord>>(stand.Url + "WS/WEB3100?method=nosuch"));
             Assert.StartsWith("Unknown method", read.ErpMessage);
+            // the stand-in answers getpdf with the FILE of record 2: {"success":false,"message":"Locked","data":[{"LNR":"1"}]}
+            var failedWithData = Assert.Throws<SharedApiException>(() => request.GetData<List<VendorRecord>>(stand.Url + "WS/WEB3700?method=getpdf&SLT_LNR=2"));
+            Assert.Equal("Locked", failedWithData.ErpMessage);
 
             var post = Assert.Throws<SharedApiException>(() => send.PostData("WS/WEB3700", "update", "<LNR>1</NR>"));
             Assert.NotEmpty(post.ErpMessage);

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using QualaTec.Auth.Contract.Attributes;
 using QualaTec.Shared.SharedImplementations;
@@ -6,6 +7,7 @@ using Xunit;
 namespace QualaTec.Shared.Tests
 {
     [SharedXmlRoot("Record")]
+    [Serializable]
     public class OrderRecord
     {
         public string KNR { get; set; }
@@ -19,6 +21,13 @@ namespace QualaTec.Shared.Tests
     {
         public string ANR { get; set; }
         public int ANTAL { get; set; }
+    }
+
+    [SharedXmlRoot("Record")]
+    public class PalletNode
+    {
+        public string SSCC { get; set; }
+        public List<PalletNode> Children { get; set; } = new List<PalletNode>();
     }
 
     public class XmlAndJsonTests
@@ -39,6 +48,12 @@ namespace QualaTec.Shared.Tests
 
             var list = helper.ConvertListfObjectsToXmlString(new List<OrderLine> { new OrderLine { ANR = "A1", ANTAL = 1 } });
             Assert.Equal("<OrderLine><ANR>A1</ANR><ANTAL>1</ANTAL></OrderLine>", list);
+
+            int assemblies = AppDomain.CurrentDomain.GetAssemblies().Length;
+            helper.ConvertObjectToXmlString<OrderRecord>(order, true, false);
+            Assert.Equal(assemblies, AppDomain.CurrentDomain.GetAssemblies().Length);
+
+            Assert.Equal("<SSCC>1</SSCC><Children />", helper.ConvertObjectToXmlString<PalletNode>(new PalletNode { SSCC = "1" }, true, false));
 
             var withCData = helper.AddCData("<Record><NOTE>x</NOTE></Record>", () => order.NOTE);
             Assert.Equal("<Record><NOTE><![CDATA[x]]></NOTE></Record>", withCData);

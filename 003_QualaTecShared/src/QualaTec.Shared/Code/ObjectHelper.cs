@@ -23,8 +23,7 @@ namespace QualaTec.Shared.Code
                 objectAnalyzeResult = new ObjectAnalyzeResult();
             }
 
-            var attribute = type.GetCustomAttribute<Attribute>();
-            if (attribute is not null)
+            foreach (var attribute in type.GetCustomAttributes<Attribute>())
             {
                 var objectAnalyzeItem = new ObjectAttributeItem()
                 {
@@ -73,7 +72,10 @@ namespace QualaTec.Shared.Code
                                         propTypeToCompare != typeof(bool) &&
                                         propTypeToCompare != typeof(int) &&
                                         propTypeToCompare != typeof(decimal) &&
-                                        propTypeToCompare != typeof(double)
+                                        propTypeToCompare != typeof(double) &&
+                                        propTypeToCompare != type &&
+                                        !propTypeToCompare.IsAbstract &&
+                                        (propTypeToCompare.IsValueType || propTypeToCompare.GetConstructor(Type.EmptyTypes) != null)
                                     )
                                     {
                                         AnalyzeObject(Activator.CreateInstance(propTypeToCompare), objectAnalyzeResult);

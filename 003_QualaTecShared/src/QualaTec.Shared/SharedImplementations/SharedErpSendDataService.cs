@@ -76,7 +76,7 @@ namespace QualaTec.Shared.SharedImplementations
 
                 return responseData;
             }
-            catch (WebException exc)
+            catch (Exception exc) when (exc is WebException || exc is AggregateException)
             {
                 throw new SharedApiException(GetErrorInfo(url, webService, method, xmlString), exc, url);
             }
@@ -216,7 +216,7 @@ namespace QualaTec.Shared.SharedImplementations
 
                 result.DataAsDynamic = response;
             }
-            catch (WebException exc)
+            catch (Exception exc) when (exc is WebException || exc is AggregateException)
             {
                 throw new SharedApiException(this.GetErrorInfo(url, webService, method, xmlString), exc, url);
             }

@@ -3,6 +3,7 @@ using QualaTec.Auth.Contract.SharedInterfaces;
 using QualaTec.Shared.Code;
 using QualaTec.Shared.Models;
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -19,6 +20,9 @@ namespace QualaTec.Shared.SharedImplementations
     /// <seealso cref="QualaTec.Auth.Contract.SharedInterfaces.ISharedXmlHelper" />
     public class SharedXmlHelper : ISharedXmlHelper
     {
+        // A serializer built with overrides is not cached by the framework, so each one is kept per type and overrides.
+        private static readonly ConcurrentDictionary<string, XmlSerializer> Serializers = new();
+
         /// <summary>
         /// Converts the listf objects to XML string.
         /// </summary>
@@ -161,7 +165,8 @@ namespace QualaTec.Shared.SharedImplementations
             var objectAnalyzeResult = QualaTec.Shared.Code.ObjectHelper.AnalyzeObject(obj);
             var xmlAttributeOverrides = CreateXmlAttributeOverridesFromObjectAnalyzeResult(objectAnalyzeResult);
             var _stringWriter = new StringWriter();
-            var _serializer = new XmlSerializer(obj.GetType(), xmlAttributeOverrides);
+            var serializerKey = obj.GetType().AssemblyQualifiedName + string.Concat(objectAnalyzeResult.AttributeItems.Select(item => "|" + item.Type.AssemblyQualifiedName + "." + item.PropertyName));
+            var _serializer = Serializers.GetOrAdd(serializerKey, _ => new XmlSerializer(obj.GetType(), xmlAttributeOverrides));
             var _xmlWriter = new XmlTextWriter(_stringWriter);
             _serializer.Serialize(_xmlWriter, obj);
 

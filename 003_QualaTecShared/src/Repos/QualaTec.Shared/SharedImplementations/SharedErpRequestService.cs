@@ -104,10 +104,10 @@ namespace QualaTec.Shared.SharedImplementations
                 try
                 {
                     ErpFetchData<T> temp = _jsonConverter.DeserializeObject<ErpFetchData<T>>(sResult);
+                    CheckResponseForErrors(temp, webMethod);
                     if (temp.data == null)
                     {
-                        temp.data = (T)(Activator.CreateInstance(typeof(T)));
-                        CheckResponseForErrors(temp, webMethod);
+                        temp.data = typeof(T).IsArray ? (T)(object)Array.CreateInstance(typeof(T).GetElementType(), 0) : (T)(Activator.CreateInstance(typeof(T)));
                     }
                     return temp;
                 }
