@@ -37,6 +37,12 @@ namespace ErpServiceExample
                 Console.WriteLine("  " + order.Id + ": " + order.QuantityOfPallets + " pallets of " + order.ArticleId + " " + order.ArticleName + ", ships " + order.ShipmentDate.ToString("yyyy-MM-dd"));
             }
 
+            if (labelOrders.Count == 0)
+            {
+                Console.WriteLine("No label order to take an article from; nothing created.");
+                return 0;
+            }
+
             var created = post.LabelOrderCreate(vendorId, labelOrders.First().ArticleId, 1, 2);
             Console.WriteLine("Label order creation: success " + created.Success + ", answer " + created.DataAsString);
             return 0;

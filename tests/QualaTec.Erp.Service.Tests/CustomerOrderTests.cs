@@ -73,6 +73,9 @@ namespace QualaTec.Erp.Service.Tests
                 Lines = { new PurchaseOrderLinePostContract { VendorId = "V1", OrderType = BisonOrderType.ET, LineNumber = 1, EdiLineNumber = 5 } } });
             var purchase = erp.Stand.Posted("WEB8020", "create").Single();
             Assert.Equal("O1|false|V1|ET|1|5", string.Join("|", new[] { purchase["ANR"], purchase["PARK"], purchase["Record"]["LNR"], purchase["Record"]["OTYP"], purchase["Record"]["POS"], purchase["Record"]["EDIPOS"] }));
+            erp.Post.PostPurchaseLinesForCustomerOrder(new PurchaseOrdersToCustomerOrderPostContract { CustomerOrderId = "O2",
+                Lines = { new PurchaseOrderLinePostContract { VendorId = "V1", OrderType = BisonOrderType.IL, LineNumber = 1 } } });
+            Assert.Equal("IL", (string)erp.Stand.Posted("WEB8020", "create").Last()["Record"]["OTYP"]);
         }
     }
 }

@@ -16,6 +16,7 @@ namespace QualaTec.Erp.Service.Tests
                          "TONAM": "Lager", "TOADR": "Väg 2", "TOORT": "Stad", "TOPNR": "222", "ANTEUR": 2.5, "ANTGREY": 1, "ANTTRUCK": 4, "SHIPA": "DHL", "SPED": "Sped", "DEL": true, "GREF": "G1" },
                        { "PLN": "F2", "SHIPD": 20240106, "LNR": "V1" }, { "PLN": "F3", "SHIPD": 20240107, "LNR": "V2" } ],
           "WEB3700/get": [ { "PLN": "F1", "LNR": "V1", "TONAM": "Lager" }, { "PLN": "F2", "LNR": "V1", "TONAM": "Butik" } ],
+          "WEBXXXX": [ { "PLN": "B1", "FRNR": "F1", "LNR": "V1" }, { "PLN": "B2", "FRNR": "F1", "LNR": "V2" }, { "PLN": "B3", "FRNR": "F2", "LNR": "V1" } ],
           "WEB3710": [ { "PLN": "F1", "LNR": "V1", "RRN": 1, "ANTK": 3.5, "KOSL": "EUR", "GMA": "Potatis" }, { "PLN": "F2", "LNR": "V1", "RRN": 1 } ],
           "WEB3330": [ { "PLN": "F1", "LNR": "V1" }, { "PLN": "F3", "LNR": "V2" } ],
           "WEB7010": [ { "FRNR": "S1", "SHIPD": 20240108, "TONAM": "Kund", "ANT_GP": 6, "FRTP": "SRS", "EBNR": "E1", "DEL": false, "KLNR": 42 } ],
@@ -39,6 +40,7 @@ namespace QualaTec.Erp.Service.Tests
                 (doc.QtyEURPallets, doc.QtyGreyPlasticPallets, doc.QtyPalletsOnTruck, doc.SenderNo, doc.ShippingAgentCode, doc.DispatcherName, doc.Deleted, doc.GoodsReceiversReference));
 
             Assert.Equal("Butik", fetch.GetFreightDocument("F2").data.ShipToName);
+            Assert.Equal("B1", fetch.GetFreightDocumentsBelongingDocNumber(null, new FreightDocumentBelongingDocNumberFilter { BelongToFreightHeaderNo = "F1", VendorId = "V1" }).data.Single().FreightDocumentNumber);
             var line = fetch.GetFreightDocumentLines(null, new FreightDocumentLineFilter { VendorId = "V1", FreightDocumentNumber = "F1" }).data.Single();
             Assert.Equal((1, 3.5m, "EUR", "Potatis"), (line.LineNo, line.OrderQuantity, line.TypeofParcel, line.Description));
             Assert.Equal("F3", fetch.GetFreightDocumentsForVendor("V2", new FreightDocumentFilter()).data.Single().FreightDocumentNumber);

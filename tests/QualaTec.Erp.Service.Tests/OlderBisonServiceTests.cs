@@ -22,7 +22,8 @@ namespace QualaTec.Erp.Service.Tests
     {
         private const string Data = @"{
   ""WEB3010"": [ { ""LNDK"": ""SE"", ""LND"": ""Sverige"" }, { ""LNDK"": ""NO"", ""LND"": ""Norge"" } ],
-  ""WEB3700"": [ { ""PLN"": ""7"", ""FILE"": ""JVBERi0xLjQ="" } ],
+  ""WEB3700"": [ { ""PLN"": ""7"", ""FILE"": ""JVBERi0xLjQ="" },
+               { ""PLN"": ""8"", ""FILE"": ""eyJzdWNjZXNzIjpmYWxzZSwibWVzc2FnZSI6IkxvY2tlZCIsImRhdGEiOlt7IkxOUiI6IjEifV19"" } ],
   ""arrays"": [ ""WEB8800/fromweb"" ]
 }";
 
@@ -38,6 +39,8 @@ namespace QualaTec.Erp.Service.Tests
             Assert.Equal("Sverige", request.GetData<CountryBisonContract>(stand.Url + "WS/WEB3010?method=list&SLT_LNDK=SE&_format=json").data.LND);
             Assert.Equal("%PDF-1.4", Encoding.ASCII.GetString(request.GetFileData(stand.Url + "WS/WEB3700?method=getpdf&SLT_PLN=7").data.Bytes));
             Assert.Throws<BisonException>(() => request.GetData<List<CountryBisonContract>>(stand.Url + "WS/WEB3010?method=nope&_format=json"));
+            // getpdf answers with the FILE of PLN 8: {"success":false,"message":"Locked","data":[{"LNR":"1"}]}
+            Assert.Equal("Locked", Assert.Throws<BisonException>(() => request.GetData<List<CountryBisonContract>>(stand.Url + "WS/WEB3700?method=getpdf&SLT_PLN=8")).BisonMessage);
 
             Assert.True(post.LabelOrderCreate("V1", "A1", 2, 3).Success);
             var created = stand.Posted("WEB3300", "create").Single();

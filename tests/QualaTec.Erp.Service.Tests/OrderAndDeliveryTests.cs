@@ -25,14 +25,14 @@ namespace QualaTec.Erp.Service.Tests
                        { "LNR": "V1", "PGR": "P", "ANR": "O2", "POS": 1, "DATE": 20240107 },
                        { "LNR": "V1", "PGR": "P", "ANR": "O3", "POS": 1, "DATE": 20240106 },
                        { "LNR": "V1", "PGR": "X", "ANR": "O4", "POS": 1, "DATE": 20240108 } ],
-          "WEB3500": [ { "LNR": "V1", "HIST": true, "ANR": "D1", "POS": 3, "OLTI": 20240110, "DATE": 20240101, "KVA1": 8, "FLAG": 4, "LST": "W1", "KNR": "C1" },
+          "WEB3500": [ { "LNR": "V1", "HIST": true, "ANR": "D1", "POS": 3, "OLTI": 20240110, "DATE": 20240101, "KVA1": 8, "KVA2": 6, "PEK": 10, "FLAG": 4, "LST": "W1", "KNR": "C1" },
                        { "LNR": "V1", "HIST": false, "ANR": "D2" } ],
           "WEB3520": [ { "LNR": "V1", "DocumentNumber": "D1", "RequestedReceiptDate": 20240110, "CultureId": "P", "FLAG": 1, "Status": 9, "ITXT": "note" },
                        { "LNR": "V2", "DocumentNumber": "D3" } ],
           "WEB8300": [ { "KNR": "C1", "ANR": "H1", "POS": 1, "SHIPD": 20240110, "SHIPT": "143000", "KVA1": 5, "KVA2": 4, "TXT": "t", "FFRNAM": "From", "LEH": "ST", "PPL": 2 },
                        { "KNR": "C2", "ANR": "H2", "POS": 1 } ],
           "WEB8300/get": [ { "KNR": "C1", "ANR": "H1", "POS": 1, "SHIPD": 20240110 }, { "KNR": "C1", "ANR": "H1", "POS": 2, "SHIPD": 20240111 } ],
-          "WEB8200": [ { "KNR": "C1", "ENTRYNO": 7, "ANR": "G1", "OLTI": 20240112, "PDELD": 20240113, "PAL": 3, "KVA": 30, "SHIPT": "080000" }, { "KNR": "C2", "ENTRYNO": 8 } ],
+          "WEB8200": [ { "KNR": "C1", "ENTRYNO": 7, "ANR": "G1", "OLTI": 20240112, "PDELD": 20240113, "PDELT": 143000, "PAL": 3, "KVA": 30, "SHIPT": "080000" }, { "KNR": "C2", "ENTRYNO": 8 } ],
           "WEB8200/get": [ { "ENTRYNO": 7, "ANR": "G1" }, { "ENTRYNO": 8, "ANR": "G2" } ],
           "WEB3600": [ { "LNR": "V1", "PGR": "P", "ANR": "R1", "DATE": 20240109, "KVA": 2, "ORSAK": "DMG", "OTYP": "ET" }, { "LNR": "V1", "PGR": "X", "ANR": "R2" } ],
           "WEB3601": [ { "CODE": "DMG", "TEXT": "Damaged" }, { "CODE": "LATE", "TEXT": "Late" } ],
@@ -67,8 +67,8 @@ namespace QualaTec.Erp.Service.Tests
             Assert.Equal((new DateTime(2024, 1, 5), 3, 4.5m, "C1", "Potato"), (price.ExpectedReceiptDate, price.OrderQty, price.DirectUnitCost, price.CustomerId, price.CultureName));
 
             var delivery = fetch.GetCurrentDeliveries(null, new CurrentDeliveriesFilter { VendorId = "V1", GetHistoricData = true }).data.Single();
-            Assert.Equal(("D1", 3, new DateTime(2024, 1, 10), new DateTime(2024, 1, 1), 8, LabelOrderChangeFlagEnum.DateChanged, "W1", "C1"),
-                (delivery.DocumentNumber, delivery.LineNumber, delivery.RequestedReceiptDate, delivery.OrderReleasedDate, delivery.OrderQuantity, delivery.ChangedFlag, delivery.WarehouseId, delivery.CustomerId));
+            Assert.Equal(("D1", 3, new DateTime(2024, 1, 10), new DateTime(2024, 1, 1), 8, 6, LabelOrderChangeFlagEnum.DateChanged, "W1", "C1"),
+                (delivery.DocumentNumber, delivery.LineNumber, delivery.RequestedReceiptDate, delivery.OrderReleasedDate, delivery.OrderQuantity, delivery.Quantity, delivery.ChangedFlag, delivery.WarehouseId, delivery.CustomerId));
 
             var statistic = fetch.GetDeliveryStatistics(null, new DeliveryStatisticsFilter { VendorId = "V1" }).data.Single();
             Assert.Equal(("D1", new DateTime(2024, 1, 10), "P", CurrentDeliveryStatus.Canceled, LabelOrderChangeFlagEnum.QuantityPalletChanged, "note"),
@@ -82,6 +82,7 @@ namespace QualaTec.Erp.Service.Tests
             var ongoing = fetch.GetOrdersOngoing(null, new OrderOnGoingFilter { CustomerId = "C1" }).data.Single();
             Assert.Equal((7, "G1", new DateTime(2024, 1, 12), new DateTime(2024, 1, 13), 3m, 30m, "08:00:00"),
                 (ongoing.EntryId, ongoing.OrderId, ongoing.ShippingDate, ongoing.DeliveryDate, ongoing.QuantityPallets, ongoing.Quantity, ongoing.ShippingTime));
+            Assert.Equal(new DateTime(2024, 1, 13, 14, 30, 0), ongoing.DeliveryTime);
             Assert.Equal("G2", fetch.GetOrderOngoing(8).data.OrderId);
 
             var shipment = fetch.GetReturnShipments(null, new ReturnShipmentFilter { VendorId = "V1", CultureCode = "P" }).data.Single();

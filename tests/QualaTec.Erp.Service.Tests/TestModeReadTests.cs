@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using QualaTec.Erp.Service.BisonContracts.Fetch;
 using QualaTec.Erp.Service.BisonContracts.Fetch.Label;
 using QualaTec.Erp.Service.BisonContracts.Types;
 using QualaTec.Erp.Service.Data;
@@ -26,6 +27,9 @@ namespace QualaTec.Erp.Service.Tests
             var page = fetch.GetCountries(new BisonListFilter("Id", SortTypes.Asc, 1, 2)).data;
             Assert.Equal(allCountries.Skip(1).Take(2).Select(x => x.Id), page.Select(x => x.Id));
             Assert.Equal(TestArticles.TestArticleContractDole.Name, fetch.GetArticle(TestArticles.TestArticleContractDole.Id).data.Name);
+            string rutaBaga = TestCultures.TestCultureRutaBaga.Id;
+            testFetch.AddVendorCultureConnections(new[] { new VendorCultureConnectionContract(true) { CultureId = rutaBaga, VendorId = TestVendors.TestVendorAlfredPedersen.Id } });
+            Assert.Equal(fetch.GetArticles().data.Count(x => x.CultureId == rutaBaga), fetch.GetArticles(null, rutaBaga).data.Count);
 
             string vendorId = TestVendors.TestVendorSolrilia.Id;
             Assert.Equal(11, fetch.GetLabelOrders(vendorId, false, OrderOriginType.NoFilter, DateTime.Today, DateTime.Today).data.Count);

@@ -62,6 +62,8 @@ namespace QualaTec.Erp.Service.Helpers
                     return "ED";
                 case BisonOrderType.KO:
                     return "KO";
+                case BisonOrderType.IL:
+                    return "IL";
                 default:
                     return "";
             }

@@ -99,7 +99,7 @@ namespace QualaTec.Erp.Service.PostServices
                 }
                 return resultObj;
             }
-            catch (WebException ex)
+            catch (Exception ex) when (ex is WebException || ex is AggregateException)
             {
                 throw new BisonException(GetErrorInfo(url, webService, method, xmlString), ex, url);
             }
@@ -137,7 +137,7 @@ namespace QualaTec.Erp.Service.PostServices
                 }
                 return resultObj;
             }
-            catch (WebException ex)
+            catch (Exception ex) when (ex is WebException || ex is AggregateException)
             {
                 throw new BisonException(GetErrorInfo(url, webService, method, xmlString), ex, url);
             }

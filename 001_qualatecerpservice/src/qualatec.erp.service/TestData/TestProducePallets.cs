@@ -60,7 +60,7 @@ namespace QualaTec.Erp.Service.TestData
                 {
                     item.Status = ProducePalletStatus.Removed;
                     var reaons = TestDeleteProducedPalletsReasons.GetAll();
-                    item.RemovedCause = TestDeleteProducedPalletsReasons.GetAll()[rand.Next(0, reaons.Count-1)].Reason;
+                    item.RemovedCause = TestDeleteProducedPalletsReasons.GetAll()[rand.Next(0, reaons.Count)].Reason;
                     item.DeliveryDate = null;
 
                     if (i%2 == 0)

@@ -65,11 +65,11 @@ namespace QualaTec.Erp.Service.FetchServices
                 try
                 {
                     var retData = _configJsonConverter.DeserializeObject<BisonFetchData<T>>(jsonString);
+                    CheckResponseForErrors(retData, webMethod);
 
                     if (retData.data == null)
                     {
-                        retData.data = (T)Activator.CreateInstance(typeof(T));
-                        CheckResponseForErrors(retData, webMethod);
+                        retData.data = typeof(T).IsArray ? (T)(object)Array.CreateInstance(typeof(T).GetElementType(), 0) : (T)Activator.CreateInstance(typeof(T));
                     }
 
                     return retData;

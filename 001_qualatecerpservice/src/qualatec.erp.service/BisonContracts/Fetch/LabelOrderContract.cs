@@ -265,7 +265,7 @@ namespace QualaTec.Erp.Service.BisonContracts.Fetch
         {
             try
             {
-                return (LabelOrderType)etyValue;
+                return Enum.IsDefined(typeof(LabelOrderType), etyValue) ? (LabelOrderType)etyValue : LabelOrderType.ErrorNotImplemented;
             }
             catch (Exception)
             {
@@ -277,7 +277,7 @@ namespace QualaTec.Erp.Service.BisonContracts.Fetch
         {
             try
             {
-                return (LabelDateType)lbdtValue;
+                return Enum.IsDefined(typeof(LabelDateType), lbdtValue) ? (LabelDateType)lbdtValue : LabelDateType.ErrorNotImplemented;
             }
             catch (Exception)
             {
@@ -289,7 +289,7 @@ namespace QualaTec.Erp.Service.BisonContracts.Fetch
         {
             try
             {
-                return (OrderOriginType)ourValue;
+                return Enum.IsDefined(typeof(OrderOriginType), ourValue) ? (OrderOriginType)ourValue : OrderOriginType.ErrorNotImplemented;
             }
             catch (Exception)
             {

@@ -96,7 +96,7 @@ namespace QualaTec.Erp.Service.BisonContracts.Fetch
         {
             try
             {
-                return (LabelDateType)lbdtValue;
+                return Enum.IsDefined(typeof(LabelDateType), lbdtValue) ? (LabelDateType)lbdtValue : LabelDateType.ErrorNotImplemented;
             }
             catch (Exception)
             {

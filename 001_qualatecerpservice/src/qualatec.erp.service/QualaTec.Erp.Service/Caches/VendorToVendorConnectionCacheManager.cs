@@ -24,7 +24,11 @@ namespace QualaTec.Erp.Service.Caches
 		//Metod will return null if there is no "Valid" data according to the "ValidTo" Flag.
 		public IEnumerable<VendorToVendorConnectionContract> Get(string sourceVendorId, DateTime now)
 		{
-			var vendorToVendorConnectionCache = VendorToVendorConnectionsCaches.FirstOrDefault(x => x.SourceVendorId == sourceVendorId);
+			VendorToVendorConnectionCache vendorToVendorConnectionCache;
+			lock (LockObject)
+			{
+				vendorToVendorConnectionCache = VendorToVendorConnectionsCaches.FirstOrDefault(x => x.SourceVendorId == sourceVendorId);
+			}
 			if (vendorToVendorConnectionCache != null && vendorToVendorConnectionCache.ValidTo > now)
 			{
 				return vendorToVendorConnectionCache.VendorConnections;

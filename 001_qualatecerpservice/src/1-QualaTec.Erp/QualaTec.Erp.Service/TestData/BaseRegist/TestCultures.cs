@@ -28,7 +28,8 @@ namespace QualaTec.Erp.Service.TestData.BaseRegister {
             return new List<CultureContract>
             {
                 TestCultureRutaBaga,
-                TestCultureTransportPalletLocation
+                TestCultureTransportPalletLocation,
+                TestCultureLok
             };
         }
     }

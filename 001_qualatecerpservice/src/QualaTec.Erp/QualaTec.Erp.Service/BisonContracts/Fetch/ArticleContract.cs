@@ -91,7 +91,7 @@ namespace QualaTec.Erp.Service.BisonContracts.Fetch {
 
         private LabelDateType ConvertToLabelDateType(int lbdtValue) {
             try {
-                return (LabelDateType)lbdtValue;
+                return Enum.IsDefined(typeof(LabelDateType), lbdtValue) ? (LabelDateType)lbdtValue : LabelDateType.ErrorNotImplemented;
             } catch (Exception) {
                 return LabelDateType.ErrorNotImplemented;
             }

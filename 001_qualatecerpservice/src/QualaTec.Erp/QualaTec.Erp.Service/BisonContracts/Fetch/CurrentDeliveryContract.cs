@@ -10,7 +10,7 @@ namespace QualaTec.Erp.Service.BisonContracts.Fetch {
             this.DocumentNumber = bisonContract.ANR;
             this.LineNumber = bisonContract.POS;
             this.RequestedReceiptDate = BisonConvertHelper.ConvertBisonDateToDateTime(bisonContract.OLTI); 
-            this.Quantity = bisonContract.PEK;
+            this.Quantity = bisonContract.KVA2;
             this.UnitOfMeasure = bisonContract.ENH;
             this.QtyPerUnitOfMeasure = bisonContract.PEK;
             this.DirectUnitCost = bisonContract.PRIS;

@@ -266,6 +266,14 @@ namespace QualaTec.Erp.Service.PostServices
             var toAddress = _sharedTestMemory.ShipAddresses
                 .FirstOrDefault(x => x.Id == insertContract.ToAddressCode);
 
+            if (fromAddress == null || toAddress == null)
+            {
+                return new ErpResponseData
+                {
+                    Success = false
+                };
+            }
+
             _sharedTestMemory.OrderOngoings.Add(new OrderOngoingContract(isUsedOnlyForTesting: true)
             {
                 Quantity = insertContract.OrderQuantity,

@@ -9,8 +9,8 @@ namespace QualaTec.Erp.Service.FetchServices.Filters
         {
             return
                 string.Empty +
-                "&SLT_="+ BelongToFreightHeaderNo +
-                "&SLT_=" + VendorId;
+                "&SLT_FRNR="+ BelongToFreightHeaderNo +
+                "&SLT_LNR=" + VendorId;
         }
     }
 }

@@ -301,6 +301,7 @@ namespace QualaTec.Erp.Service.FetchServices
                 {
                     articles.AddRange((_sharedTestMemory.Articles.Where(x => x.CultureId == vendorCultureConnection.CultureId)).ToList());
                 }
+                articles = articles.Distinct().ToList();
             }
 
             // Filter transport articles
@@ -410,9 +411,9 @@ namespace QualaTec.Erp.Service.FetchServices
             PalletInformationContract data = _sharedTestMemory.PalletInformations.FirstOrDefault(x => ("01" + x.Gtin + "10" + x.BatchNumber) == palletBarcode);
             return new ErpFetchDataResult<PalletInformationContract>
             {
-                COUNT = 1,
+                COUNT = data != null ? 1 : 0,
                 data = data,
-                NbrOfRows = 1
+                NbrOfRows = data != null ? 1 : 0
             };
         }
 
@@ -576,9 +577,9 @@ namespace QualaTec.Erp.Service.FetchServices
 
             return new ErpFetchDataResult<LabelOrderContract>
             {
-                COUNT = labelOrders.Count,
+                COUNT = labelOrder != null ? 1 : 0,
                 data = labelOrder,
-                NbrOfRows = labelOrders.Count
+                NbrOfRows = labelOrder != null ? 1 : 0
             };
         }
 

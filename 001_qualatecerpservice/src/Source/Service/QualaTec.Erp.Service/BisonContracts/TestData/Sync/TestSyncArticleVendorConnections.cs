@@ -20,10 +20,10 @@ namespace QualaTec.Erp.Service.TestData.Sync
             {
                 if (vendors.Count > 0)
                 {
-                    var index1 = rnd.Next(0, vendors.Count - 1);
+                    var index1 = rnd.Next(0, vendors.Count);
                     var syncArticleVendorConnection = new SyncArticleVendorConnectionContract(true) { ArticleId = article.Id, VendorId = vendors[index1].Id, ModifiedDate = article.ModifiedDate };
                     syncArticleVendorConnections.Add(syncArticleVendorConnection);
-                    var index2 = rnd.Next(0, vendors.Count - 1);
+                    var index2 = rnd.Next(0, vendors.Count);
 
                     if (index2 != index1)
                     {
