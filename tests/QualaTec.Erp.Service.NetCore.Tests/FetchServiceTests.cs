@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using BisonServer;
 using QualaTec.Erp.Service._NetCore;
+using QualaTec.Erp.Service.BisonContracts.Fetch;
 using QualaTec.Erp.Service.BisonContracts.Fetch.Label;
 using QualaTec.Erp.Service.BisonContracts.Types;
 using QualaTec.Erp.Service.Data;
@@ -23,12 +25,13 @@ namespace QualaTec.Erp.Service.NetCore.Tests
                { ""EID"": 2, ""ETY"": 1, ""LNR"": ""100"", ""SHIPDATE"": 20240503, ""LBLT"": 12, ""LBDT"": 1, ""OUR"": 1, ""GET1"": false, ""GET2"": false } ],
   ""WEB3710"": [ { ""RRN"": 1, ""ANTK"": 4.5, ""KOSL"": ""EUR"", ""GMA"": ""Potatis"", ""PLN"": ""F1"", ""LNR"": ""100"" }, { ""RRN"": 2, ""PLN"": ""F2"", ""LNR"": ""100"" } ],
   ""WEB3700"": [ { ""PLN"": ""F1"", ""LNR"": ""100"", ""FILE"": ""JVBERi0xLjQ="" } ],
+  ""WEBXXXX"": [ { ""PLN"": ""B1"", ""FRNR"": ""F1"", ""LNR"": ""100"" }, { ""PLN"": ""B2"", ""FRNR"": ""F1"", ""LNR"": ""200"" } ],
   ""WEB3800"": [ { ""QCID"": ""Q1"", ""CDAT"": 20240502, ""LNR"": ""100"", ""DAT"": 20240502, ""FILE"": ""JVBERi0xLjU="" },
                { ""QCID"": ""Q2"", ""CDAT"": 20240503, ""LNR"": ""100"", ""DAT"": 20240503 } ],
   ""WEB3310/getbar"": [ { ""BAR"": ""B1"", ""AID"": ""A1"", ""APP"": 40, ""PACKD"": 20240501, ""USED"": 0, ""SSCC"": ""S1"" } ],
   ""WEB3311"": [ { ""SSCC"": ""S1"", ""STA"": 1, ""PDAT"": 20240501, ""LDAT"": 0, ""LNR"": ""100"" }, { ""SSCC"": ""S2"", ""STA"": 2, ""LNR"": ""100"" } ],
   ""WEB2000"": [ { ""ANR"": 11, ""POS"": 1, ""AID"": ""A1"", ""KV1"": 2, ""DAT2"": 20240502, ""OLTI"": 20240503, ""LNR"": ""100"" }, { ""ANR"": 12, ""LNR"": ""200"" } ],
-  ""WEB3500"": [ { ""ANR"": ""D1"", ""POS"": 1, ""OLTI"": 20240502, ""DATE"": 20240501, ""KVA1"": 7, ""LNR"": ""100"" } ],
+  ""WEB3500"": [ { ""ANR"": ""D1"", ""POS"": 1, ""OLTI"": 20240502, ""DATE"": 20240501, ""KVA1"": 7, ""KVA2"": 6, ""PEK"": 10, ""LNR"": ""100"" } ],
   ""WEB5510"": [ { ""KNR"": ""K1"", ""KVA"": 2.5, ""KVA_AVR"": 3, ""ANKT"": ""073000"", ""DAT"": 20240502, ""SPED"": ""D1"" },
                { ""KNR"": ""K2"", ""ANKT"": ""090000"", ""DAT"": 20240503, ""SPED"": ""D1"" } ]
 }";
@@ -67,8 +70,9 @@ namespace QualaTec.Erp.Service.NetCore.Tests
 
             var order = fetch.GetPurchaseOrders(null, new PurchaseOrderFilter { VendorId = "100" }).data.Single();
             Assert.Equal((11, 2m, new DateTime(2024, 5, 3), new DateTime(2024, 5, 2)), (order.OrderId, order.OrderQuantity, order.ExpectedReceiptDate, order.RequestedReceiptDate));
+            Assert.Equal("B1", fetch.GetFreightDocumentsBelongingDocNumber(null, new FreightDocumentBelongingDocNumberFilter { BelongToFreightHeaderNo = "F1", VendorId = "100" }).data.Single().FreightDocumentNumber);
             var delivery = fetch.GetCurrentDeliveries(null, new CurrentDeliveriesFilter { VendorId = "100" }).data.Single();
-            Assert.Equal(("D1", 7, new DateTime(2024, 5, 1)), (delivery.DocumentNumber, delivery.OrderQuantity, delivery.OrderReleasedDate));
+            Assert.Equal(("D1", 7, 6, new DateTime(2024, 5, 1)), (delivery.DocumentNumber, delivery.OrderQuantity, delivery.Quantity, delivery.OrderReleasedDate));
 
             var planned = fetch.GetTransportPlaningOutList(new DateTime(2024, 5, 2), "D1").data.Single();
             Assert.Equal(("K1", 2.5, 3, new TimeSpan(7, 30, 0)), (planned.CustomId, planned.ExactQuantity, planned.RoundedQuantity, planned.ArrivalTime));
@@ -77,8 +81,10 @@ namespace QualaTec.Erp.Service.NetCore.Tests
         [Fact]
         public void EmptyIdsAndErpErrorRepliesEndInExceptions()
         {
-            using var stand = BisonStandIn.StartOnFreePort("{}");
-            var fetch = new BisonFetchService(new BisonRequestService(new NetCoreConfigJsonConverter()), stand.Url);
+            // getpdf answers with the FILE of F8: {"success":false,"message":"Locked","data":[{"LNR":"1"}]}
+            using var stand = BisonStandIn.StartOnFreePort(@"{ ""WEB3700"": [ { ""PLN"": ""F8"", ""FILE"": ""eyJzdWNjZXNzIjpmYWxzZSwibWVzc2FnZSI6IkxvY2tlZCIsImRhdGEiOlt7IkxOUiI6IjEifV19"" } ] }");
+            var request = new BisonRequestService(new NetCoreConfigJsonConverter());
+            var fetch = new BisonFetchService(request, stand.Url);
 
             Assert.Throws<ArgumentException>(() => fetch.GetVendor(""));
             Assert.Throws<ArgumentException>(() => fetch.GetPalletInformation(null));
@@ -88,6 +94,8 @@ namespace QualaTec.Erp.Service.NetCore.Tests
             Assert.StartsWith("Unknown method 'get'", single.BisonMessage);
             var list = Assert.Throws<BisonException>(() => fetch.GetProducedPalletsDeleteReasons("100"));
             Assert.Contains("method=listbors", list.Url);
+            var failedWithData = Assert.Throws<BisonException>(() => request.GetData<List<VendorBisonContract>>(stand.Url + "WS/WEB3700?method=getpdf&SLT_PLN=F8"));
+            Assert.Equal("Locked", failedWithData.BisonMessage);
         }
     }
 }

@@ -72,7 +72,7 @@ namespace QualaTec.Erp.Service.TestData
 				{
 					newContract.Status = ProducePalletStatus.Removed;
 					var reasons = TestDeleteProducedPalletsReasons.GetAll();
-					newContract.RemovedCause = TestDeleteProducedPalletsReasons.GetAll()[random.Next(0, reasons.Count - 1)].Reason; // Ger alltid samma. Efter SSCC tex oddade tal. Och när vi testar kollar mot BC använder clone hela tiden.
+					newContract.RemovedCause = TestDeleteProducedPalletsReasons.GetAll()[random.Next(0, reasons.Count)].Reason; // Ger alltid samma. Efter SSCC tex oddade tal. Och när vi testar kollar mot BC använder clone hela tiden.
 					newContract.DeliveryDate = null;
 
 					if (i % 2 == 0)

@@ -20,8 +20,12 @@ namespace QualaTec.Erp.Service.Caches
 		public IEnumerable<VendorToVendorConnectionContract> Get(string sourceVendorId,
 			DateTime now)
 		{
-			VendorToVendorConnectionCache currentCache = VendorToVendorConnectionsCaches.FirstOrDefault(
-				x => x.SourceVendorId == sourceVendorId);
+			VendorToVendorConnectionCache currentCache;
+			lock (LockObject)
+			{
+				currentCache = VendorToVendorConnectionsCaches.FirstOrDefault(
+					x => x.SourceVendorId == sourceVendorId);
+			}
 			if (currentCache != null)
 			{
 				if (currentCache.ValidTo > now)

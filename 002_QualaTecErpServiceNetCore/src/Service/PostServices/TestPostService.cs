@@ -189,6 +189,10 @@ namespace QualaTec.Erp.Service.PostServices
         {
             var fromAddress = _sharedTestMemory.ShipAddresses.FirstOrDefault(x => x.Id == insertContract.FromAddressCode);
             var toAddress = _sharedTestMemory.ShipAddresses.FirstOrDefault(x => x.Id == insertContract.ToAddressCode);
+            if (fromAddress == null || toAddress == null)
+            {
+                return new ResponseData { Success = false, Id = "" };
+            }
 
             _sharedTestMemory.OrderOngoings.Add(new OrderOngoingContract(true)
                                                     {

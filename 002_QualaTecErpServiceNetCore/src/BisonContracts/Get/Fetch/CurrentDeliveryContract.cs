@@ -11,7 +11,7 @@ namespace QualaTec.Erp.Service.BisonContracts.Fetch
             DocumentNumber = bisonContract.ANR;
             LineNumber = bisonContract.POS;
             RequestedReceiptDate = BisonConvertHelper.ConvertBisonDateToDateTime(bisonContract.OLTI);
-            Quantity = bisonContract.PEK;
+            Quantity = bisonContract.KVA2;
             UnitOfMeasure = bisonContract.ENH;
             QtyPerUnitOfMeasure = bisonContract.PEK;
             DirectUnitCost = bisonContract.PRIS;

@@ -144,7 +144,7 @@ namespace QualaTec.Erp.Service.BisonContracts.Fetch
         {
             try
             {
-                return (LabelOrderType)etyValue;
+                return Enum.IsDefined(typeof(LabelOrderType), etyValue) ? (LabelOrderType)etyValue : LabelOrderType.ErrorNotImplemented;
             }
             catch (Exception)
             {
@@ -156,7 +156,7 @@ namespace QualaTec.Erp.Service.BisonContracts.Fetch
         {
             try
             {
-                return (LabelDateType)lbdtValue;
+                return Enum.IsDefined(typeof(LabelDateType), lbdtValue) ? (LabelDateType)lbdtValue : LabelDateType.ErrorNotImplemented;
             }
             catch (Exception)
             {
@@ -168,7 +168,7 @@ namespace QualaTec.Erp.Service.BisonContracts.Fetch
         {
             try
             {
-                return (OrderOriginType)ourValue;
+                return Enum.IsDefined(typeof(OrderOriginType), ourValue) ? (OrderOriginType)ourValue : OrderOriginType.ErrorNotImplemented;
             }
             catch (Exception)
             {

@@ -84,7 +84,7 @@ namespace QualaTec.Erp.Service.BisonContracts.Fetch
         {
             try
             {
-                return (SetOffLineType)setOffLineTypeValue;
+                return Enum.IsDefined(typeof(SetOffLineType), setOffLineTypeValue) ? (SetOffLineType)setOffLineTypeValue : SetOffLineType.ErrorNotImplemented;
             }
             catch (Exception)
             {

@@ -11,8 +11,8 @@ namespace QualaTec.Erp.Service.FetchServices.Filters
 		{
 			var result = String.Empty;
 
-			result += "&SLT_=" + BelongToFreightHeaderNo;
-			result += "&SLT_=" + VendorId;
+			result += "&SLT_FRNR=" + BelongToFreightHeaderNo;
+			result += "&SLT_LNR=" + VendorId;
 			return result;
 		}
 	}

@@ -32,6 +32,7 @@ namespace QualaTec.Erp.Service.TestData.BaseRegister
             {
                 TestCultureRutaBaga,
                 TestCultureTransportPalletLocation,
+                TestCultureLok,
             };
         }
     }

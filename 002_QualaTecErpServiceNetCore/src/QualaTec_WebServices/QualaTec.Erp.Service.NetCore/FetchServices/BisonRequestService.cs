@@ -82,11 +82,11 @@ namespace QualaTec.Erp.Service.FetchServices
                 try
                 {
                     BisonFetchData<T> result2 =_configJsonConverter.DeserializeObject<BisonFetchData<T>>(text);
+                    CheckResponseForErrors(result2, webMethod);
 
                     if (result2.data == null)
                     {                        
-                        result2.data = (T)Activator.CreateInstance(typeof(T));
-                        CheckResponseForErrors(result2, webMethod);
+                        result2.data = typeof(T).IsArray ? (T)(object)Array.CreateInstance(typeof(T).GetElementType(), 0) : (T)Activator.CreateInstance(typeof(T));
                     }
 
 

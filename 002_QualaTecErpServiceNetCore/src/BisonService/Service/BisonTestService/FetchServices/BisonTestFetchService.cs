@@ -393,6 +393,7 @@ namespace QualaTec.Erp.Service.FetchServices
                 {
                     articleContracts.AddRange(_sharedTestMemory.Articles.Where(x => x.CultureId == vendorCultureConnection.CultureId).ToList());
                 }
+                articleContracts = articleContracts.Distinct().ToList();
             }
 
             if (!string.IsNullOrEmpty(customerIdFilter) && transportArticles.HasValue && transportArticles.Value)
@@ -545,9 +546,9 @@ namespace QualaTec.Erp.Service.FetchServices
 
             return new FetchData<PalletInformationContract>
                    {
-                       COUNT = 1,
+                       COUNT = palletInformation != null ? 1 : 0,
                        data = palletInformation,
-                       NbrOfRows = 1,
+                       NbrOfRows = palletInformation != null ? 1 : 0,
                    };
         }
 

@@ -27,7 +27,7 @@ namespace QualaTec.Erp.Service.BisonContracts.Fetch.TransportPortal
             DeliveryDate = BisonConvertHelper.ConvertBisonDateToDateTime(bisonContract.PDELD);
             OrderQuantity = bisonContract.PAL;
             Quantity = bisonContract.KVA;
-            DeliveryTime = BisonConvertHelper.ConvertBisonDateToDateTime(bisonContract.PDELT);
+            DeliveryTime = DeliveryDate.Add(TimeSpan.Parse(BisonConvertHelper.ConvertBisonTimeToString(bisonContract.PDELT.ToString("D6"))));
             FromAddressId = bisonContract.FFRNO;
             FromName = bisonContract.FFRNAM;
             FromAddress = bisonContract.FAD1;
