@@ -163,10 +163,9 @@ namespace QualaTec.Shared.SharedImplementations
         {
 
             var objectAnalyzeResult = QualaTec.Shared.Code.ObjectHelper.AnalyzeObject(obj);
-            var xmlAttributeOverrides = CreateXmlAttributeOverridesFromObjectAnalyzeResult(objectAnalyzeResult);
             var _stringWriter = new StringWriter();
             var serializerKey = obj.GetType().AssemblyQualifiedName + string.Concat(objectAnalyzeResult.AttributeItems.Select(item => "|" + item.Type.AssemblyQualifiedName + "." + item.PropertyName));
-            var _serializer = Serializers.GetOrAdd(serializerKey, _ => new XmlSerializer(obj.GetType(), xmlAttributeOverrides));
+            var _serializer = Serializers.GetOrAdd(serializerKey, _ => new XmlSerializer(obj.GetType(), CreateXmlAttributeOverridesFromObjectAnalyzeResult(objectAnalyzeResult)));
             var _xmlWriter = new XmlTextWriter(_stringWriter);
             _serializer.Serialize(_xmlWriter, obj);
 
