@@ -56,18 +56,18 @@ namespace QualaTec.Shared.Code
                 {
                     if (property.GetValue(obj, null) != null)
                     {
-                        var propObj = property.PropertyType;
-                        if (propObj.IsGenericType)
+                        var propertyType = property.PropertyType;
+                        if (propertyType.IsGenericType)
                         {
-                            var genericType = propObj.GetGenericTypeDefinition();
+                            var genericType = propertyType.GetGenericTypeDefinition();
                             var isList = genericType == typeof(List<>) || genericType == typeof(IList<>) || genericType == typeof(IEnumerable<>);
 
                             if (isList)
                             {
-                                Type[] types = propObj.GetGenericArguments();
+                                Type[] types = propertyType.GetGenericArguments();
                                 if (types.Length > 0)
                                 {
-                                    Type propTypeToCompare = types.Single() as Type;
+                                    Type propTypeToCompare = types.Single();
                                     if (propTypeToCompare != typeof(string) &&
                                         propTypeToCompare != typeof(bool) &&
                                         propTypeToCompare != typeof(int) &&

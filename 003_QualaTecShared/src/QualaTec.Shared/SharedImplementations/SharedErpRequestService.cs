@@ -120,7 +120,7 @@ namespace QualaTec.Shared.SharedImplementations
                     if ((e.Message.StartsWith("Cannot deserialize the current JSON object")))
                     {
                         dynamic temp = _jsonConverter.DeserializeObject<dynamic>(sResult);
-                        dynamic temp2 = ((dynamic)new
+                        dynamic temp2 = new
                         {
                             success = temp.success,
                             message = temp.message,
@@ -129,7 +129,7 @@ namespace QualaTec.Shared.SharedImplementations
                             COUNT = temp.COUNT,
                             NbrOfRows = ((temp.NbrOfRows != null) ? temp.NbrOfRows : 1),
                             data = new[] { temp.data },
-                        });
+                        };
                         var ret = _jsonConverter.DeserializeObject<ErpFetchData<T>>(_jsonConverter.SerializeObject(temp2));
                         CheckResponseForErrors(ret, webMethod);
                         return ret;

@@ -69,7 +69,7 @@ namespace QualaTec.Shared.SharedImplementations
 
                 var responseBodyData = this.GetPostResponseBodyDataFromXml(responseString);
                 var responseData = this.ConvertToResponseData(responseBodyData);
-                if (!(bool)responseData.Success && responseData.Errors != null)
+                if (!responseData.Success && responseData.Errors != null)
                 {
                     throw new SharedApiException(GetErrorInfo(url, webService, method, xmlString) + responseData.Errors, responseData.Message, url);
                 }
@@ -236,8 +236,7 @@ namespace QualaTec.Shared.SharedImplementations
                 xmlStringNotNull = xmlString.Substring(0, 200);
             }
 
-            var newError = string.Format("Error when using post url: '{1}', service:{2}, method:{3}, data:{4}{0}", Environment.NewLine, url, webService, method, xmlStringNotNull);
-            return newError;
+            return string.Format("Error when using post url: '{1}', service:{2}, method:{3}, data:{4}{0}", Environment.NewLine, url, webService, method, xmlStringNotNull);
         }
     }
 }

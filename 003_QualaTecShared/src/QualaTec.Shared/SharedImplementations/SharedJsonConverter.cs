@@ -45,8 +45,7 @@ namespace QualaTec.Shared.SharedImplementations
         {
             var document = new System.Xml.XmlDocument();
             document.LoadXml(xmlResponse);
-            string jsonString = JsonConvert.SerializeXmlNode(document.SelectNodes("/root")?.Item(0));
-            return jsonString;
+            return JsonConvert.SerializeXmlNode(document.SelectNodes("/root")?.Item(0));
         }
     }
 }

@@ -34,8 +34,7 @@ namespace QualaTec.Shared.SharedImplementations
             var xmlString = string.Empty;
             foreach (var obj in objs)
             {
-                var objAsObject = obj as object;
-                string objXml = this.SerializeClassToXml<T>(objAsObject);
+                string objXml = this.SerializeClassToXml<T>(obj);
                 objXml = RemoveXmlDeclaration(objXml);
                 xmlString += objXml;
             }
@@ -163,17 +162,17 @@ namespace QualaTec.Shared.SharedImplementations
         {
 
             var objectAnalyzeResult = QualaTec.Shared.Code.ObjectHelper.AnalyzeObject(obj);
-            var _stringWriter = new StringWriter();
+            var stringWriter = new StringWriter();
             var serializerKey = obj.GetType().AssemblyQualifiedName + string.Concat(objectAnalyzeResult.AttributeItems.Select(item => "|" + item.Type.AssemblyQualifiedName + "." + item.PropertyName));
-            var _serializer = Serializers.GetOrAdd(serializerKey, _ => new XmlSerializer(obj.GetType(), CreateXmlAttributeOverridesFromObjectAnalyzeResult(objectAnalyzeResult)));
-            var _xmlWriter = new XmlTextWriter(_stringWriter);
-            _serializer.Serialize(_xmlWriter, obj);
+            var serializer = Serializers.GetOrAdd(serializerKey, _ => new XmlSerializer(obj.GetType(), CreateXmlAttributeOverridesFromObjectAnalyzeResult(objectAnalyzeResult)));
+            var xmlWriter = new XmlTextWriter(stringWriter);
+            serializer.Serialize(xmlWriter, obj);
 
-            _stringWriter.Close();
+            stringWriter.Close();
 
-            _xmlWriter.Close();
+            xmlWriter.Close();
 
-            return _stringWriter.ToString();
+            return stringWriter.ToString();
         }
 
         /// <summary>
@@ -187,10 +186,10 @@ namespace QualaTec.Shared.SharedImplementations
 
             foreach (var objectTypeItem in objectAnalyzeResult.AttributeItems)
             {
-                var attrType = (objectTypeItem.Attribute as Attribute).GetType();
+                var attrType = objectTypeItem.Attribute.GetType();
                 if (attrType == typeof(SharedXmlRootAttribute))
                 {
-                    var attr = (SharedXmlRootAttribute)(objectTypeItem.Attribute as Attribute);
+                    var attr = (SharedXmlRootAttribute)objectTypeItem.Attribute;
                     XmlAttributes xmlRootAttr = new()
                     {
                         XmlIgnore = true
@@ -202,7 +201,7 @@ namespace QualaTec.Shared.SharedImplementations
 
                 if (attrType == typeof(SharedXmlElementAttribute))
                 {
-                    var attr = (SharedXmlElementAttribute)(objectTypeItem.Attribute as Attribute);
+                    var attr = (SharedXmlElementAttribute)objectTypeItem.Attribute;
                     XmlAttributes xmlElementAttr = new();
                     XmlElementAttribute elementAttr = new(attr.ElementName);
                     xmlElementAttr.XmlElements.Add(elementAttr);
