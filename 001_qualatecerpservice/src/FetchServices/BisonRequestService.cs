@@ -91,12 +91,11 @@ namespace QualaTec.Erp.Service.FetchServices
                             errorId = json.errorId,
                             warning = json.warning,
                             COUNT = json.COUNT,
-                            NbrOfRows = json.NbrOfRows == null ? (int)1 : json.NbrOfRows,
+                            NbrOfRows = json.NbrOfRows == null ? 1 : json.NbrOfRows,
                             data = data
                         };
 
-                        dynamic temp = _configJsonConverter.SerializeObject(newJson);
-                        var retData = _configJsonConverter.DeserializeObject<BisonFetchData<T>>(temp);
+                        var retData = _configJsonConverter.DeserializeObject<BisonFetchData<T>>(_configJsonConverter.SerializeObject(newJson));
 
                         CheckResponseForErrors(retData, webMethod);
                         return retData;
@@ -133,8 +132,7 @@ namespace QualaTec.Erp.Service.FetchServices
                             NbrOfRows = json.NbrOfRows == null ? (int?)1 : json.NbrOfRows,
                             data = json.data[0] //hack
                         };
-                        dynamic temp = _configJsonConverter.SerializeObject(newJson);
-                        var retData = _configJsonConverter.DeserializeObject<BisonFetchData<T>>(temp);
+                        var retData = _configJsonConverter.DeserializeObject<BisonFetchData<T>>(_configJsonConverter.SerializeObject(newJson));
 
                         CheckResponseForErrors(retData, webMethod);
 

@@ -28,14 +28,14 @@ namespace QualaTec.Erp.Service.FetchServices
             _apiDomain = apiDomain;
         }
 
-        public ErpFetchDataResult<CountryContract> GetCountry(string countyRegionCode)
+        public ErpFetchDataResult<CountryContract> GetCountry(string countryRegionCode)
         {
-            if (string.IsNullOrEmpty(countyRegionCode))
+            if (string.IsNullOrEmpty(countryRegionCode))
             {
                 throw new ArgumentException("Country region code is missing");
             }
 
-            var url = ApplyParametersToApiDomain("WS/WEB3010?method=list&SLT_LNDK=" + countyRegionCode);
+            var url = ApplyParametersToApiDomain("WS/WEB3010?method=list&SLT_LNDK=" + countryRegionCode);
 
             var data = _requestService.GetData<CountryBisonContract>(url);
 
@@ -136,7 +136,7 @@ namespace QualaTec.Erp.Service.FetchServices
             }
             if (member.HasValue)
             {
-                baseUrl = baseUrl + "&SLT_MS=" + (member.Value ? "1" : "0").ToString();
+                baseUrl = baseUrl + "&SLT_MS=" + (member.Value ? "1" : "0");
             }
             if (onlyPublic)
             {
@@ -315,12 +315,12 @@ namespace QualaTec.Erp.Service.FetchServices
 
         public ErpFetchDataResult<List<PurchaseOrderContract>> GetPurchaseOrders(BisonListFilter filter = null, PurchaseOrderFilter purchaseOrderFilter = null)
         {
-            var returnMatrixBaseParameters = "WS/WEB2000?method=list";
+            var baseParameters = "WS/WEB2000?method=list";
             if (purchaseOrderFilter != null)
             {
-                returnMatrixBaseParameters += purchaseOrderFilter.ToString();
+                baseParameters += purchaseOrderFilter.ToString();
             }
-            var url = ApplyParametersToApiDomain(returnMatrixBaseParameters, filter);
+            var url = ApplyParametersToApiDomain(baseParameters, filter);
 
             var data = _requestService.GetData<List<PurchaseOrderBisonContract>>(url);
 
@@ -666,12 +666,12 @@ namespace QualaTec.Erp.Service.FetchServices
 
         public ErpFetchDataResult<List<PurchaseInvoiceOrderHeaderContract>> GetPurchaseInvOrderHeaders(BisonListFilter filter = null, PurchaseInvOrderHeadersFilter purchaseInvOrderHeadersFilter = null)
         {
-            var returnMatrixBaseParameters = "WS/WEB2010?method=list";
+            var baseParameters = "WS/WEB2010?method=list";
             if (purchaseInvOrderHeadersFilter != null)
             {
-                returnMatrixBaseParameters += purchaseInvOrderHeadersFilter.ToString();
+                baseParameters += purchaseInvOrderHeadersFilter.ToString();
             }
-            var url = ApplyParametersToApiDomain(returnMatrixBaseParameters, filter);
+            var url = ApplyParametersToApiDomain(baseParameters, filter);
 
             var data = _requestService.GetData<List<PurchaseInvoiceOrderHeaderBisonContract>>(url);
 
@@ -726,12 +726,12 @@ namespace QualaTec.Erp.Service.FetchServices
 
         public ErpFetchDataResult<List<PurchaseInvoiceOrderLineContract>> GetPurchaseInvOrderLines(BisonListFilter filter = null, PurchaseInvOrderLinesFilter purchaseInvOrderLinesFilter = null)
         {
-            var returnMatrixBaseParameters = "WS/WEB2011?method=list";
+            var baseParameters = "WS/WEB2011?method=list";
             if (purchaseInvOrderLinesFilter != null)
             {
-                returnMatrixBaseParameters += purchaseInvOrderLinesFilter.ToString();
+                baseParameters += purchaseInvOrderLinesFilter.ToString();
             }
-            var url = ApplyParametersToApiDomain(returnMatrixBaseParameters, filter);
+            var url = ApplyParametersToApiDomain(baseParameters, filter);
 
             var data = _requestService.GetData<List<PurchaseInvoiceOrderLineBisonContract>>(url);
 
@@ -1007,9 +1007,7 @@ namespace QualaTec.Erp.Service.FetchServices
 
             var data = _requestService.GetData<ProductionLineBisonContract>(url);
 
-            var x = data.data;
-
-            return ErpFetchDataFactory<ProductionLineBisonContract, ProductionLineContract>.Create(data, new ProductionLineContract(x));
+            return ErpFetchDataFactory<ProductionLineBisonContract, ProductionLineContract>.Create(data, new ProductionLineContract(data.data));
         }
 
         public ErpFetchDataResult<PriceCalculationNumbersContract> GetPriceCalculationNumbers(string articleId, string customerId, string vendorId)
@@ -1018,9 +1016,7 @@ namespace QualaTec.Erp.Service.FetchServices
 
             var data = _requestService.GetData<PriceCalculationNumbersBisonContract>(url);
 
-            var x = data.data;
-
-            return ErpFetchDataFactory<PriceCalculationNumbersBisonContract, PriceCalculationNumbersContract>.Create(data, new PriceCalculationNumbersContract(x));
+            return ErpFetchDataFactory<PriceCalculationNumbersBisonContract, PriceCalculationNumbersContract>.Create(data, new PriceCalculationNumbersContract(data.data));
         }
 
         public ErpFetchDataResult<List<SrsFreightDocumentContract>> GetSrsFreightDocuments(BisonListFilter filter = null, SrsFreightDocumentFilter methodFilter = null)
@@ -1101,8 +1097,7 @@ namespace QualaTec.Erp.Service.FetchServices
 
         public ErpFetchDataResult<List<ArticleInfoWithConnectedVendorsContract>> GetArticleInfoWithConnectedVendors(List<string> articleIds, string customerId, ArticleFilterType articleFilter, DateTime? dateFilter = null, BisonListFilter filter = null)
         {
-            var articleParameters = new List<string>();
-            articleParameters = articleIds.Select(x => "<record><Article>" + x + "</Article></record>").ToList();
+            var articleParameters = articleIds.Select(x => "<record><Article>" + x + "</Article></record>").ToList();
             var articleIdsString = string.Join("", articleParameters);
 
             var url = ApplyParametersToApiDomain("WS/WEB3900?method=list&SLT_KNR=" + customerId + "&xml=" + articleIdsString + "&SLT_AIDTYP="
@@ -1179,8 +1174,7 @@ namespace QualaTec.Erp.Service.FetchServices
           
             foreach (var item in result)
             {
-                var resultLines = new List<CustomerOrderWithLinesBisonContract.LineBisonContract>();
-                resultLines = _requestService.ConvertDynamicToListJson<CustomerOrderWithLinesBisonContract.LineBisonContract>(item.Lines);
+                var resultLines = _requestService.ConvertDynamicToListJson<CustomerOrderWithLinesBisonContract.LineBisonContract>(item.Lines);
                 item.OrderLines = resultLines.Select(x => new CustomerOrderWithLinesContract.LineContract(x)).ToList();
             }
 
@@ -1197,8 +1191,7 @@ namespace QualaTec.Erp.Service.FetchServices
             var url = ApplyParametersToApiDomain("WS/WEB3910?method=get" + fromString, filter);
             var data = _requestService.GetData<CustomerOrderWithLinesBisonContract>(url);
             var result = new CustomerOrderWithLinesContract(data.data);
-            var resultLines = new List<CustomerOrderWithLinesBisonContract.LineBisonContract>();
-            resultLines = _requestService.ConvertDynamicToListJson<CustomerOrderWithLinesBisonContract.LineBisonContract>(result.Lines);
+            var resultLines = _requestService.ConvertDynamicToListJson<CustomerOrderWithLinesBisonContract.LineBisonContract>(result.Lines);
             result.OrderLines = resultLines.Select(x => new CustomerOrderWithLinesContract.LineContract(x)).ToList();
             
             return ErpFetchDataFactory<CustomerOrderWithLinesBisonContract, CustomerOrderWithLinesContract>.Create(

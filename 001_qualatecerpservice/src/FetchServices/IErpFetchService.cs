@@ -17,7 +17,7 @@ namespace QualaTec.Erp.Service.FetchServices
 {
     public interface IErpFetchService
     {
-        ErpFetchDataResult<CountryContract> GetCountry(string countyRegionCode);
+        ErpFetchDataResult<CountryContract> GetCountry(string countryRegionCode);
         ErpFetchDataResult<List<CountryContract>> GetCountries(BisonListFilter filter = null);
         ErpFetchDataResult<List<PotatoSortContract>> GetPotatoSorts(BisonListFilter filter = null);
         ErpFetchDataResult<List<PotatoSizeContract>> GetPotatoSizes(BisonListFilter filter = null);

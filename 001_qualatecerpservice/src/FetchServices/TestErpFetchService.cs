@@ -675,9 +675,9 @@ namespace QualaTec.Erp.Service.FetchServices
             _sharedTestMemory.CurrentDeliveries.AddRange(currentDeliveries);
         }
 
-        public void AddDeliveryStatistics(IEnumerable<DeliveryStatisticContract> currentDeliveries)
+        public void AddDeliveryStatistics(IEnumerable<DeliveryStatisticContract> deliveryStatistics)
         {
-            _sharedTestMemory.DeliveryStatistics.AddRange(currentDeliveries);
+            _sharedTestMemory.DeliveryStatistics.AddRange(deliveryStatistics);
         }
 
         public void AddPricePerDayAndCultureItems(IEnumerable<PricePerDayAndCultureContract> contracts)
@@ -854,7 +854,7 @@ namespace QualaTec.Erp.Service.FetchServices
 
                 if (!string.IsNullOrEmpty(methodFilter.VendorId))
                 {
-                    data = data.Where(x => x.VendorId == methodFilter.VendorId).ToList().ToList();
+                    data = data.Where(x => x.VendorId == methodFilter.VendorId).ToList();
                 }
 
                 if (!string.IsNullOrEmpty(methodFilter.CultureId))

@@ -74,12 +74,12 @@ namespace QualaTec.Erp.Service.Helpers
             {
                 if (node.Attributes != null)
                 {
-                    var xx = new List<string>();
+                    var attributesToRemove = new List<string>();
                     foreach (var att in node.Attributes)
                     {
-                        xx.Add(((XmlAttribute) att).Name);
+                        attributesToRemove.Add(((XmlAttribute) att).Name);
                     }
-                    foreach (var x in xx)
+                    foreach (var x in attributesToRemove)
                     {
                         node.Attributes.Remove(node.Attributes[x]);
                     }
@@ -93,14 +93,14 @@ namespace QualaTec.Erp.Service.Helpers
             var tempSw = new StringWriter();
             var xmlTw = new XmlTextWriter(tempSw);
             xmlDoc.WriteTo(xmlTw);
-            string xml2 = tempSw.ToString();
+            string cleanedXml = tempSw.ToString();
             if (removeRecord)
             {
-                xml2 = xml2.Replace("<Record>", string.Empty);
-                xml2 = xml2.Replace("</Record>", string.Empty);
+                cleanedXml = cleanedXml.Replace("<Record>", string.Empty);
+                cleanedXml = cleanedXml.Replace("</Record>", string.Empty);
             }
 
-            return xml2;
+            return cleanedXml;
         }
 
         private static string SerializeClassToXml(object obj)

@@ -25,13 +25,13 @@ namespace QualaTec.Erp.Service.FetchServices
             _apiDomain = apiDomain;
         }
 
-        public FetchData<CountryContract> GetCountry(string countyRegionCode)
+        public FetchData<CountryContract> GetCountry(string countryRegionCode)
         {
-            if (string.IsNullOrEmpty(countyRegionCode))
+            if (string.IsNullOrEmpty(countryRegionCode))
                 throw new ArgumentException("Country region code is missing");
 
             var service = ApplyParametersToApiDomain(
-                "WS/WEB3010?method=list&SLT_LNDK=" + countyRegionCode);
+                "WS/WEB3010?method=list&SLT_LNDK=" + countryRegionCode);
             var data = _request.GetData<CountryBisonContract>(service);
 
 

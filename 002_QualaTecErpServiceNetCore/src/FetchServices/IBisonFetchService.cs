@@ -14,7 +14,7 @@ namespace QualaTec.Erp.Service.FetchServices
 {
     public interface IBisonFetchService
     {
-        FetchData<CountryContract> GetCountry(string countyRegionCode);
+        FetchData<CountryContract> GetCountry(string countryRegionCode);
         FetchData<List<CountryContract>> GetCountries(BisonListFilter filter = null);
         FetchData<List<PotatoSortContract>> GetPotatoSorts(BisonListFilter filter = null);
         FetchData<List<PotatoSizeContract>> GetPotatoSizes(BisonListFilter filter = null);

@@ -41,7 +41,7 @@ namespace QualaTec.Erp.Service.FetchServices.Filters
                 toReturn += "&SLT_DATT=" + ToDate.Value.ToString("yyyyMMdd");
             }
 
-            if ((int) Status != 0)
+            if (Status != ProducePalletFilterStatus.All)
             {
                 toReturn += "&SLT_STA=" + ((int)Status).ToString();
             }

@@ -56,14 +56,14 @@ namespace QualaTec.Erp.Service.FetchServices.Filters
             }
             if (HeaderIds != null && HeaderIds.Count > 0)
             {
-                XmlRoot filterr = new XmlRoot();
+                XmlRoot xmlRoot = new XmlRoot();
                 XmlRecord record = new XmlRecord();
                 foreach (string headerId in HeaderIds)
                 {
                     record.HeaderIds.Add(headerId);
                 }
-                filterr.Records.Add(record);
-                var xmlString = _xmlHelper.ConvertObjectToXmlString<XmlRoot>(filterr, true, true);
+                xmlRoot.Records.Add(record);
+                var xmlString = _xmlHelper.ConvertObjectToXmlString<XmlRoot>(xmlRoot, true, true);
                 toReturn += "&xml=" + xmlString;
             }
 
