@@ -28,20 +28,20 @@ namespace QualaTec.Erp.Service.PostServices
                 ETY = labelTypeVendor,
                 ANTP = quantityOfPallets,
             };
-            var responseYstr = _bisonSendDataService.PostBodyDataJson("WEB3300", "create", XmlHelper.ConvertObjectToXmlString(labelOrderBisonContract));
+            var response = _bisonSendDataService.PostBodyDataJson("WEB3300", "create", XmlHelper.ConvertObjectToXmlString(labelOrderBisonContract));
 
-            if (responseYstr.Success == null)
+            if (response.Success == null)
             {
                 return new ResponseData()
                 {
-                    Success = responseYstr.success,
+                    Success = response.success,
                 };
             }
             else
             {
                 return new ResponseData()
                 {
-                    Success = responseYstr.Success,
+                    Success = response.Success,
                 };
             }
         }
@@ -60,9 +60,9 @@ namespace QualaTec.Erp.Service.PostServices
             return responseData;
         }
 
-        public ResponseData UpdateQuantityFreightDocument(UpdateQuantityFreightDocumentContract deleteContract)
+        public ResponseData UpdateQuantityFreightDocument(UpdateQuantityFreightDocumentContract updateContract)
         {
-            var freightUpdateBisonContract = new UpdateQuantityFreightDocumentBisonContract(deleteContract);
+            var freightUpdateBisonContract = new UpdateQuantityFreightDocumentBisonContract(updateContract);
             
             var response = _bisonSendDataService.PostData("WS/WEB3700", "update", XmlHelper.ConvertObjectToXmlString(freightUpdateBisonContract));
 
@@ -107,12 +107,12 @@ namespace QualaTec.Erp.Service.PostServices
 
         }
 
-        public ResponseData InsertShipAddress(BisonContracts.Post.Address.InsertShipAddressContract updateContract)
+        public ResponseData InsertShipAddress(BisonContracts.Post.Address.InsertShipAddressContract insertContract)
         {
             
-            var bisonInsertContract = new BisonContracts.Post.Address.InsertShipAddressBisonContract(updateContract);
+            var bisonInsertContract = new BisonContracts.Post.Address.InsertShipAddressBisonContract(insertContract);
 
-            var response = _bisonSendDataService.PostData("WS/WEB8850", "create&SLT_KNR=" + updateContract.CustomerId, XmlHelper.ConvertObjectToXmlString(bisonInsertContract));
+            var response = _bisonSendDataService.PostData("WS/WEB8850", "create&SLT_KNR=" + insertContract.CustomerId, XmlHelper.ConvertObjectToXmlString(bisonInsertContract));
 
             var responseData = new ResponseData()
             {
@@ -285,20 +285,20 @@ namespace QualaTec.Erp.Service.PostServices
 
             var xml = XmlHelper.ConvertListfObjectsToXmlString(labelOrders);
             
-            var responseYstr = _bisonSendDataService.PostBodyDataJson("WEB3300", "update", xml);
+            var response = _bisonSendDataService.PostBodyDataJson("WEB3300", "update", xml);
 
-            if (responseYstr.Success == null)
+            if (response.Success == null)
             {
                 return new ResponseData()
                 {
-                    Success = responseYstr.success,
+                    Success = response.success,
                 };
             }
             else
             {
                 return new ResponseData()
                 {
-                    Success = responseYstr.Success,
+                    Success = response.Success,
                 };
             }
         }

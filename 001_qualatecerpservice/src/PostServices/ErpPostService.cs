@@ -48,9 +48,9 @@ namespace QualaTec.Erp.Service.PostServices
             return sendResult;
         }
 
-        public ErpResponseData UpdateQuantityFreightDocument(UpdateQuantityFreightDocumentContract deleteContract)
+        public ErpResponseData UpdateQuantityFreightDocument(UpdateQuantityFreightDocumentContract updateContract)
         {
-            var updateBisonContract = new UpdateQuantityFreightDocumentBisonContract(deleteContract);
+            var updateBisonContract = new UpdateQuantityFreightDocumentBisonContract(updateContract);
             var sendResult = _sendDataService.PostData("WS/WEB3700", "update",
                 _xmlHelper.ConvertObjectToXmlString<UpdateQuantityFreightDocumentBisonContract>(updateBisonContract, true, true));
             return sendResult;
@@ -72,10 +72,10 @@ namespace QualaTec.Erp.Service.PostServices
             return sendResult;
         }
 
-        public ErpResponseData InsertShipAddress(InsertShipAddressContract updateContract)
+        public ErpResponseData InsertShipAddress(InsertShipAddressContract insertContract)
         {
-            var insertBisonContract = new InsertShipAddressBisonContract(updateContract);
-            var sendResult = _sendDataService.PostData("WS/WEB8850", "create&SLT_KNR=" + updateContract.CustomerId,
+            var insertBisonContract = new InsertShipAddressBisonContract(insertContract);
+            var sendResult = _sendDataService.PostData("WS/WEB8850", "create&SLT_KNR=" + insertContract.CustomerId,
                 _xmlHelper.ConvertObjectToXmlString<InsertShipAddressBisonContract>(insertBisonContract, true, true));
             var result = _erpPostHelper.ConvertToShipAddressResponseData(sendResult.DataAsString);
             sendResult.Id = result.data.ADID;
@@ -154,9 +154,9 @@ namespace QualaTec.Erp.Service.PostServices
             return sendResult;
         }
 
-        public ErpResponseData LabelOrderPrintPallets(IList<LabelOrderPrintPalletContract> labelOrderSetPrintedContracts)
+        public ErpResponseData LabelOrderPrintPallets(IList<LabelOrderPrintPalletContract> labelOrderPrintPalletContracts)
         {
-            IList<LabelOrderPrintPalletBisonContract> labelOrders = labelOrderSetPrintedContracts
+            IList<LabelOrderPrintPalletBisonContract> labelOrders = labelOrderPrintPalletContracts
                 .Select(x => new LabelOrderPrintPalletBisonContract(x))
                 .ToList();
             var sendResult = _sendDataService.PostBodyDataJson("WEB3300", "prtpallet",
@@ -180,9 +180,9 @@ namespace QualaTec.Erp.Service.PostServices
                 GET1 = labelOrderHasBeenFetched,
                 GET2 = labelOrderBeenSentToPrinter
             };
-            var insertList = new List<LabelOrderUpdateBisonContract> { updateContract };
+            var labelOrders = new List<LabelOrderUpdateBisonContract> { updateContract };
             var sendResult = _sendDataService.PostBodyDataJson("WEB3300", "update",
-                _xmlHelper.ConvertListfObjectsToXmlString<LabelOrderUpdateBisonContract>(insertList));
+                _xmlHelper.ConvertListfObjectsToXmlString<LabelOrderUpdateBisonContract>(labelOrders));
             return sendResult;
         }
 
@@ -196,9 +196,9 @@ namespace QualaTec.Erp.Service.PostServices
 
         public ErpResponseData DeleteProducedPallet(ProducePalletDeleteContract contract)
         {
-            var bisonPrinted = new ProducePalletDeleteBisonContract(contract);
+            var bisonContract = new ProducePalletDeleteBisonContract(contract);
             var sendResult = _sendDataService.PostBodyDataJson("WEB3311", "bort", 
-                _xmlHelper.ConvertObjectToXmlString<ProducePalletDeleteBisonContract>(bisonPrinted, true, true));
+                _xmlHelper.ConvertObjectToXmlString<ProducePalletDeleteBisonContract>(bisonContract, true, true));
             return sendResult;
         }
 
@@ -341,20 +341,20 @@ namespace QualaTec.Erp.Service.PostServices
             return sendResult;
         }
 
-        public ErpResponseData PostDispatcherManagementList(IList<DispatcherManagementPostContract> pallets)
+        public ErpResponseData PostDispatcherManagementList(IList<DispatcherManagementPostContract> contracts)
         {
-            IList<DispatcherManagementPostBisonContract> palletBison =
-                pallets.Select(x => new DispatcherManagementPostBisonContract(x)).ToList();
-            var xml = this._xmlHelper.ConvertListfObjectsToXmlString(palletBison);
+            IList<DispatcherManagementPostBisonContract> bisonContracts =
+                contracts.Select(x => new DispatcherManagementPostBisonContract(x)).ToList();
+            var xml = this._xmlHelper.ConvertListfObjectsToXmlString(bisonContracts);
             var sendResult = this._sendDataService.PostBodyDataJson("WEB8050", "update", xml);
             return sendResult;
         }
 
-        public ErpResponseData PostVendorDispatcherManagementList(IList<VendorDispatcherManagementPostContract> pallets)
+        public ErpResponseData PostVendorDispatcherManagementList(IList<VendorDispatcherManagementPostContract> contracts)
         {
-            IList<VendorDispatcherManagementPostBisonContract> palletBison =
-                pallets.Select(x => new VendorDispatcherManagementPostBisonContract(x)).ToList();
-            var xml = this._xmlHelper.ConvertListfObjectsToXmlString(palletBison);
+            IList<VendorDispatcherManagementPostBisonContract> bisonContracts =
+                contracts.Select(x => new VendorDispatcherManagementPostBisonContract(x)).ToList();
+            var xml = this._xmlHelper.ConvertListfObjectsToXmlString(bisonContracts);
             var sendResult = this._sendDataService.PostBodyDataJson("WEB8060", "update", xml);
             return sendResult;
         }

@@ -20,9 +20,9 @@ namespace QualaTec.Erp.Service.PostServices
         ErpResponseData DeliverFreightDocument(DeliverFreightDocumentContract contract);
         ErpResponseData DeleteFreightDocumentLine(DeleteFreightDocumentLineContract deleteContract);
         ErpResponseData UpdateQuantityFreightDocumentLine(UpdateQuantityFreightDocumentLineContract updateContract);
-        ErpResponseData UpdateQuantityFreightDocument(UpdateQuantityFreightDocumentContract deleteContract);
+        ErpResponseData UpdateQuantityFreightDocument(UpdateQuantityFreightDocumentContract updateContract);
         ErpResponseData UpdateShipAddress(UpdateShipAddressContract updateContract);
-        ErpResponseData InsertShipAddress(InsertShipAddressContract updateContract);
+        ErpResponseData InsertShipAddress(InsertShipAddressContract insertContract);
         ErpResponseData InsertTransportOrder(TransportOrderContract insertContract);
         ErpResponseData PalletInformationUpdate(PalletInformationUpdateContract updateContract);
         ErpResponseData ArrangePalletsUpdate(IList<ArrangePalletUpdateContract> ssccItems);

@@ -33,13 +33,13 @@ namespace QualaTec.Erp.Service.PostServices
         ResponseData UpdateQuantityFreightDocumentLine(UpdateQuantityFreightDocumentLineContract updateContract);
 
 
-        ResponseData UpdateQuantityFreightDocument(UpdateQuantityFreightDocumentContract deleteContract);
+        ResponseData UpdateQuantityFreightDocument(UpdateQuantityFreightDocumentContract updateContract);
 
 
         ResponseData UpdateShipAddress(UpdateShipAddressContract updateContract);
 
 
-        ResponseData InsertShipAddress(InsertShipAddressContract updateContract);
+        ResponseData InsertShipAddress(InsertShipAddressContract insertContract);
 
 
         ResponseData InsertTransportOrder(TransportOrderContract insertContract);

@@ -61,10 +61,10 @@ namespace QualaTec.Erp.Service.PostServices
             };
         }
 
-        public ResponseData UpdateQuantityFreightDocument(UpdateQuantityFreightDocumentContract deleteContract)
+        public ResponseData UpdateQuantityFreightDocument(UpdateQuantityFreightDocumentContract updateContract)
         {
             var bisonContract =
-                new UpdateQuantityFreightDocumentBisonContract(deleteContract);
+                new UpdateQuantityFreightDocumentBisonContract(updateContract);
             dynamic result = _bisonSendDataService.PostData("WS/WEB3700", "update",
                 XmlHelper.ConvertObjectToXmlString(bisonContract));
 
@@ -101,11 +101,11 @@ namespace QualaTec.Erp.Service.PostServices
             };
         }
 
-        public ResponseData InsertShipAddress(InsertShipAddressContract updateContract)
+        public ResponseData InsertShipAddress(InsertShipAddressContract insertContract)
         {
             var bisonContract =
-                new InsertShipAddressBisonContract(updateContract);
-            dynamic result = _bisonSendDataService.PostData("WS/WEB8850", "create&SLT_KNR=" + updateContract.CustomerId,
+                new InsertShipAddressBisonContract(insertContract);
+            dynamic result = _bisonSendDataService.PostData("WS/WEB8850", "create&SLT_KNR=" + insertContract.CustomerId,
                 XmlHelper.ConvertObjectToXmlString(bisonContract));
 
             return new ResponseData()

@@ -25,14 +25,14 @@ namespace QualaTec.Erp.Service.PostServices
         ResponseData DeliverFreightDocument(DeliverFreightDocumentContract contract);
         ResponseData DeleteFreightDocumentLine(DeleteFreightDocumentLineContract deleteContract);
         ResponseData UpdateQuantityFreightDocumentLine(UpdateQuantityFreightDocumentLineContract updateContract);
-        ResponseData UpdateQuantityFreightDocument(UpdateQuantityFreightDocumentContract deleteContract);
+        ResponseData UpdateQuantityFreightDocument(UpdateQuantityFreightDocumentContract updateContract);
 
         #endregion
 
         #region Address
 
         ResponseData UpdateShipAddress(UpdateShipAddressContract updateContract);
-        ResponseData InsertShipAddress(InsertShipAddressContract updateContract);
+        ResponseData InsertShipAddress(InsertShipAddressContract insertContract);
 
         #endregion
 
