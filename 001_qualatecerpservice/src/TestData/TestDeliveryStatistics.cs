@@ -34,29 +34,29 @@ namespace QualaTec.Erp.Service.TestData
     {
       List<DeliveryStatisticContract> result = new List<DeliveryStatisticContract>();
 
-      DeliveryStatisticContract x = (DeliveryStatisticContract) Template.Clone();
-      DeliveryStatisticContract y = (DeliveryStatisticContract) Template.Clone();
-      y.OrderQuantity = 10;
-      y.QuantitySt = 100;
-      y.QuantityPallets = 5;
-      y.OrderLineText = "Test comment on order";
+      DeliveryStatisticContract deliveryStatistic = (DeliveryStatisticContract) Template.Clone();
+      DeliveryStatisticContract deliveryStatisticWithComment = (DeliveryStatisticContract) Template.Clone();
+      deliveryStatisticWithComment.OrderQuantity = 10;
+      deliveryStatisticWithComment.QuantitySt = 100;
+      deliveryStatisticWithComment.QuantityPallets = 5;
+      deliveryStatisticWithComment.OrderLineText = "Test comment on order";
 
-      DeliveryStatisticContract z = (DeliveryStatisticContract) Template.Clone();
-      z.DeliveryDate = Now.AddDays(2);
+      DeliveryStatisticContract deliveryStatisticLaterDate = (DeliveryStatisticContract) Template.Clone();
+      deliveryStatisticLaterDate.DeliveryDate = Now.AddDays(2);
 
-      result.Add(x);
-      result.Add(y);
-      result.Add(z);
+      result.Add(deliveryStatistic);
+      result.Add(deliveryStatisticWithComment);
+      result.Add(deliveryStatisticLaterDate);
 
       return result;
     }
 
-    public static List<DeliveryStatisticContract> GetTestCurrentDeliveries(int count, DeliveryStatisticContract templateCurrentDelivery)
+    public static List<DeliveryStatisticContract> GetTestCurrentDeliveries(int count, DeliveryStatisticContract templateDeliveryStatistic)
     {
       List<DeliveryStatisticContract> result= new List<DeliveryStatisticContract>();
       for (int i =0; i<count; i++)
       {
-        DeliveryStatisticContract deliveryStatisticContract = (DeliveryStatisticContract) templateCurrentDelivery.Clone();
+        DeliveryStatisticContract deliveryStatisticContract = (DeliveryStatisticContract) templateDeliveryStatistic.Clone();
         result.Add(deliveryStatisticContract);
       }
       return result;

@@ -75,32 +75,32 @@ namespace QualaTec.Erp.Service.TestData
     {
       List<LabelOrderContract> result = new List<LabelOrderContract>();
 
-      LabelOrderContract x = (LabelOrderContract) TestLabelOrderTemplate.Clone();
-      x.LabelOrderType = LabelOrderType.Vendor;
+      LabelOrderContract inputVendorLabelOrder = (LabelOrderContract) TestLabelOrderTemplate.Clone();
+      inputVendorLabelOrder.LabelOrderType = LabelOrderType.Vendor;
 
-      List<LabelOrderContract> y = GetTestLabelOrders(5, x);
-      result.AddRange(y);
+      List<LabelOrderContract> firstInput = GetTestLabelOrders(5, inputVendorLabelOrder);
+      result.AddRange(firstInput);
 
-      LabelOrderContract z = (LabelOrderContract)TestLabelOrderTemplate.Clone();
-      z.LabelOrderType = LabelOrderType.InHouse;
-      z.Id = x.Id + y.Count;
-      z.OrderId = x.OrderId + y.Count;
-      z.OrderLineId = x.OrderLineId + y.Count;
-      z.LabelStart = x.LabelStart + y.Count;
+      LabelOrderContract outputInHouseLabelOrder = (LabelOrderContract)TestLabelOrderTemplate.Clone();
+      outputInHouseLabelOrder.LabelOrderType = LabelOrderType.InHouse;
+      outputInHouseLabelOrder.Id = inputVendorLabelOrder.Id + firstInput.Count;
+      outputInHouseLabelOrder.OrderId = inputVendorLabelOrder.OrderId + firstInput.Count;
+      outputInHouseLabelOrder.OrderLineId = inputVendorLabelOrder.OrderLineId + firstInput.Count;
+      outputInHouseLabelOrder.LabelStart = inputVendorLabelOrder.LabelStart + firstInput.Count;
 
-      List<LabelOrderContract> y2 = GetTestLabelOrders(4, z);
-      result.AddRange(y2);
+      List<LabelOrderContract> firstOutput = GetTestLabelOrders(4, outputInHouseLabelOrder);
+      result.AddRange(firstOutput);
 
-      LabelOrderContract n = (LabelOrderContract)TestLabelOrderTemplate.Clone();
-      n.LabelOrderType = LabelOrderType.InHouse;
-      n.IsFetched = true;
-      n.Id = z.Id + y2.Count;
-      n.OrderId = z.OrderId + y2.Count;
-      n.OrderLineId = z.OrderLineId + y2.Count;
-      n.LabelStart = z.LabelStart + y2.Count;
+      LabelOrderContract checkInHouseLabelOrder = (LabelOrderContract)TestLabelOrderTemplate.Clone();
+      checkInHouseLabelOrder.LabelOrderType = LabelOrderType.InHouse;
+      checkInHouseLabelOrder.IsFetched = true;
+      checkInHouseLabelOrder.Id = outputInHouseLabelOrder.Id + firstOutput.Count;
+      checkInHouseLabelOrder.OrderId = outputInHouseLabelOrder.OrderId + firstOutput.Count;
+      checkInHouseLabelOrder.OrderLineId = outputInHouseLabelOrder.OrderLineId + firstOutput.Count;
+      checkInHouseLabelOrder.LabelStart = outputInHouseLabelOrder.LabelStart + firstOutput.Count;
 
-      List<LabelOrderContract> y3 = GetTestLabelOrders(2, n);
-      result.AddRange(y3);
+      List<LabelOrderContract> firstCheck = GetTestLabelOrders(2, checkInHouseLabelOrder);
+      result.AddRange(firstCheck);
 
       return result;
     }
@@ -110,28 +110,28 @@ namespace QualaTec.Erp.Service.TestData
     {
       List<LabelOrderMinimalContract> result = new List<LabelOrderMinimalContract>();
 
-      LabelOrderMinimalContract x = (LabelOrderMinimalContract)TestLabelOrderMinimalTemplate.Clone();
+      LabelOrderMinimalContract inputLabelOrder = (LabelOrderMinimalContract)TestLabelOrderMinimalTemplate.Clone();
 
-      List<LabelOrderMinimalContract> y = GetTestLabelOrdersMinimal(5, x);
-      result.AddRange(y);
+      List<LabelOrderMinimalContract> firstInput = GetTestLabelOrdersMinimal(5, inputLabelOrder);
+      result.AddRange(firstInput);
 
-      LabelOrderMinimalContract z = (LabelOrderMinimalContract)TestLabelOrderMinimalTemplate.Clone();
-      z.Id = x.Id + y.Count;
-      z.OrderId = x.OrderId + y.Count;
-      z.OrderLineId = x.OrderLineId + y.Count;
-      z.LabelStart = x.LabelStart + y.Count;
+      LabelOrderMinimalContract outputLabelOrder = (LabelOrderMinimalContract)TestLabelOrderMinimalTemplate.Clone();
+      outputLabelOrder.Id = inputLabelOrder.Id + firstInput.Count;
+      outputLabelOrder.OrderId = inputLabelOrder.OrderId + firstInput.Count;
+      outputLabelOrder.OrderLineId = inputLabelOrder.OrderLineId + firstInput.Count;
+      outputLabelOrder.LabelStart = inputLabelOrder.LabelStart + firstInput.Count;
 
-      List<LabelOrderMinimalContract> y2 = GetTestLabelOrdersMinimal(4, z);
-      result.AddRange(y2);
+      List<LabelOrderMinimalContract> firstOutput = GetTestLabelOrdersMinimal(4, outputLabelOrder);
+      result.AddRange(firstOutput);
 
-      LabelOrderMinimalContract n = (LabelOrderMinimalContract)TestLabelOrderMinimalTemplate.Clone();
-      n.Id = z.Id + y2.Count;
-      n.OrderId = z.OrderId + y2.Count;
-      n.OrderLineId = z.OrderLineId + y2.Count;
-      n.LabelStart = z.LabelStart + y2.Count;
+      LabelOrderMinimalContract checkLabelOrder = (LabelOrderMinimalContract)TestLabelOrderMinimalTemplate.Clone();
+      checkLabelOrder.Id = outputLabelOrder.Id + firstOutput.Count;
+      checkLabelOrder.OrderId = outputLabelOrder.OrderId + firstOutput.Count;
+      checkLabelOrder.OrderLineId = outputLabelOrder.OrderLineId + firstOutput.Count;
+      checkLabelOrder.LabelStart = outputLabelOrder.LabelStart + firstOutput.Count;
 
-      List<LabelOrderMinimalContract> y3 = GetTestLabelOrdersMinimal(2, n);
-      result.AddRange(y3);
+      List<LabelOrderMinimalContract> firstCheck = GetTestLabelOrdersMinimal(2, checkLabelOrder);
+      result.AddRange(firstCheck);
 
       return result;
     }

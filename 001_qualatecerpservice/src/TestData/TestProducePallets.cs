@@ -59,8 +59,8 @@ namespace QualaTec.Erp.Service.TestData
                 else if ((i % 5) == 0)
                 {
                     item.Status = ProducePalletStatus.Removed;
-                    var reaons = TestDeleteProducedPalletsReasons.GetAll();
-                    item.RemovedCause = TestDeleteProducedPalletsReasons.GetAll()[rand.Next(0, reaons.Count)].Reason;
+                    var reasons = TestDeleteProducedPalletsReasons.GetAll();
+                    item.RemovedCause = TestDeleteProducedPalletsReasons.GetAll()[rand.Next(0, reasons.Count)].Reason;
                     item.DeliveryDate = null;
 
                     if (i%2 == 0)
@@ -82,7 +82,7 @@ namespace QualaTec.Erp.Service.TestData
                         item.ArticleDescription = TestArticles.TestArticleContractLok.Name;
                         item.Culture = TestArticles.TestArticleContractLok.CultureId;
                     }
-                    item.Status = (ProducePalletStatus)(rand.Next(0, 2) == 1 ? 2 : 1);
+                    item.Status = rand.Next(0, 2) == 1 ? ProducePalletStatus.Delivered : ProducePalletStatus.Storage;
 
                     if (item.Status == ProducePalletStatus.Storage)
                     {

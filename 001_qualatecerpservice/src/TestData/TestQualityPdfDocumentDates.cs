@@ -7,11 +7,11 @@ namespace QualaTec.Erp.Service.TestData
     {
         public static QualityPdfDocumentDateContract OctoberFirst = new QualityPdfDocumentDateContract(true)
         {
-            Date = TestQualityPdfDocuments.WirahillOctoberFirst.ShipmentDate
+            Date = TestQualityPdfDocuments.SolriliaOctoberFirst.ShipmentDate
         };
         public static QualityPdfDocumentDateContract OctoberSecond = new QualityPdfDocumentDateContract(true)
         {
-            Date = TestQualityPdfDocuments.WirahillOctoberSecond.ShipmentDate
+            Date = TestQualityPdfDocuments.SolriliaOctoberSecond.ShipmentDate
         };
 
         public static List<QualityPdfDocumentDateContract> GetAll()

@@ -6,12 +6,12 @@ namespace QualaTec.Erp.Service.TestData
 {
     public class TestQualityPdfDocuments
     {
-        public static QualityPdfDocumentContract WirahillOctoberFirst = new QualityPdfDocumentContract(true)
+        public static QualityPdfDocumentContract SolriliaOctoberFirst = new QualityPdfDocumentContract(true)
         {
             ShipmentDate  = new DateTime(2018, 10, 1),
             DocumentNo = "1234567890"
         };
-        public static QualityPdfDocumentContract WirahillOctoberSecond = new QualityPdfDocumentContract(true)
+        public static QualityPdfDocumentContract SolriliaOctoberSecond = new QualityPdfDocumentContract(true)
         {            
             ShipmentDate  = new DateTime(2018, 10, 2),
             DocumentNo = "1234567891"
@@ -21,8 +21,8 @@ namespace QualaTec.Erp.Service.TestData
         {
             return new List<QualityPdfDocumentContract>()
             {
-                WirahillOctoberFirst,
-                WirahillOctoberSecond
+                SolriliaOctoberFirst,
+                SolriliaOctoberSecond
             };
         }
     }

@@ -50,7 +50,7 @@ namespace QualaTec.Erp.Service.BisonContracts.Fetch
         public string YourReference { get; set; }
         public string ReturnOrderId { get; set; }
         public string SupplyChainId { get; set; }
-        public SupplyChainType SupplyChainType { get { int full=0; if (int.TryParse(SupplyChainId, out full)) return (SupplyChainType)full; return SupplyChainType.Error; } }
+        public SupplyChainType SupplyChainType { get { int supplyChainTypeValue=0; if (int.TryParse(SupplyChainId, out supplyChainTypeValue)) return (SupplyChainType)supplyChainTypeValue; return SupplyChainType.Error; } }
 
         public object Clone()
         {

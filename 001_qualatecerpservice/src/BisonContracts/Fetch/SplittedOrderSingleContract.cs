@@ -4,12 +4,12 @@ namespace QualaTec.Erp.Service.BisonContracts.Fetch
 {
     public class SplittedOrderSingleContract
     {
-        public SplittedOrderSingleContract(SplittedOrderBisonContract x)
+        public SplittedOrderSingleContract(SplittedOrderBisonContract bisonContract)
         {
 
             List = new List<SplittedOrderContract>
             {
-                new SplittedOrderContract {NewOrderId = x.NEW_ANR, NewOrderLine =  x.NEW_LINE, OldOrderId = x.OLD_ANR, OldOrderLine = x.OLD_LINE}
+                new SplittedOrderContract {NewOrderId = bisonContract.NEW_ANR, NewOrderLine =  bisonContract.NEW_LINE, OldOrderId = bisonContract.OLD_ANR, OldOrderLine = bisonContract.OLD_LINE}
             };
         }
 

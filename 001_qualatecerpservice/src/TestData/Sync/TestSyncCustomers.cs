@@ -26,7 +26,7 @@ namespace QualaTec.Erp.Service.TestData.Sync
 
         public static List<SyncCustomerContract> GetAll()
         {
-            var syncVendors = new List<SyncCustomerContract>();
+            var syncCustomers = new List<SyncCustomerContract>();
 
             var numOfItems = 105;
             for (var i = 0; i < numOfItems; i++)
@@ -53,9 +53,9 @@ namespace QualaTec.Erp.Service.TestData.Sync
 
                 var newModifiedDate = Now.AddDays(-1 * numOfItems).AddDays(j);
                 dataRow.ModifiedDate = newModifiedDate;
-                syncVendors.Add(dataRow);
+                syncCustomers.Add(dataRow);
             }
-            return syncVendors;
+            return syncCustomers;
         }
     }
 }
