@@ -184,8 +184,8 @@ namespace QualaTec.Erp.Service.FetchServices
             if (labelOrderFilter != null)
                 service += labelOrderFilter.ToString();
 
-            var service1 = ApplyParametersToApiDomain(service, filter);
-            var data = _request.GetData<List<LabelOrderBisonContract>>(service1);
+            var url = ApplyParametersToApiDomain(service, filter);
+            var data = _request.GetData<List<LabelOrderBisonContract>>(url);
 
             return FetchDataFactory<List<LabelOrderBisonContract>, List<LabelOrderContract>>.Create(data, data.data.Select(x => new LabelOrderContract(x)).ToList());
         }
@@ -214,8 +214,8 @@ namespace QualaTec.Erp.Service.FetchServices
             if (purchaseOrderFilter != null)
                 service += purchaseOrderFilter.ToString();
 
-            var service1 = ApplyParametersToApiDomain(service, filter);
-            var data = _request.GetData<List<PurchaseOrderBisonContract>>(service1);
+            var url = ApplyParametersToApiDomain(service, filter);
+            var data = _request.GetData<List<PurchaseOrderBisonContract>>(url);
 
             return FetchDataFactory<List<PurchaseOrderBisonContract>, List<PurchaseOrderContract>>.Create(data, data.data.Select(x => new PurchaseOrderContract(x)).ToList());
         }
@@ -227,8 +227,8 @@ namespace QualaTec.Erp.Service.FetchServices
             if (methodFilter != null)
                 service += methodFilter.ToString();
 
-            var service1 = ApplyParametersToApiDomain(service, filter);
-            var data = _request.GetData<List<PricePerDayAndCultureBisonContract>>(service1);
+            var url = ApplyParametersToApiDomain(service, filter);
+            var data = _request.GetData<List<PricePerDayAndCultureBisonContract>>(url);
 
             return FetchDataFactory<List<PricePerDayAndCultureBisonContract>,
                     List<PricePerDayAndCultureContract>>.Create(data,
@@ -242,8 +242,8 @@ namespace QualaTec.Erp.Service.FetchServices
             if (methodFilter != null)
                 service += methodFilter.ToString();
 
-            var service1 = ApplyParametersToApiDomain(service, filter);
-            var data = _request.GetData<List<CurrentDeliveryBisonContract>>(service1);
+            var url = ApplyParametersToApiDomain(service, filter);
+            var data = _request.GetData<List<CurrentDeliveryBisonContract>>(url);
 
             return FetchDataFactory<List<CurrentDeliveryBisonContract>, List<CurrentDeliveryContract>>.Create(data, data.data.Select(x => new CurrentDeliveryContract(x)).ToList());
         }
@@ -251,8 +251,8 @@ namespace QualaTec.Erp.Service.FetchServices
         public FetchData<List<CustomerContract>> GetCustomers(BisonListFilter filter = null)
         {
             var service = "WS/WEB8100?method=list";
-            var service1 = ApplyParametersToApiDomain(service, filter);
-            var data = _request.GetData<List<CustomerBisonContract>>(service1);
+            var url = ApplyParametersToApiDomain(service, filter);
+            var data = _request.GetData<List<CustomerBisonContract>>(url);
 
             return FetchDataFactory<List<CustomerBisonContract>, List<CustomerContract>>.Create(data, data.data.Select(x => new CustomerContract(x)).ToList());
         }
@@ -264,8 +264,8 @@ namespace QualaTec.Erp.Service.FetchServices
             if (methodFilter != null)
                 service += methodFilter.ToString();
 
-            var service1 = ApplyParametersToApiDomain(service, filter);
-            var data = _request.GetData<List<OrderHistoryBisonContract>>(service1);
+            var url = ApplyParametersToApiDomain(service, filter);
+            var data = _request.GetData<List<OrderHistoryBisonContract>>(url);
 
             return FetchDataFactory<List<OrderHistoryBisonContract>,
                         List<OrderHistoryContract>>.Create(data,
@@ -279,8 +279,8 @@ namespace QualaTec.Erp.Service.FetchServices
             if (methodFilter != null)
                 service += methodFilter.ToString();
 
-            var service1 = ApplyParametersToApiDomain(service, filter);
-            var data = _request.GetData<List<OrderOngoingBisonContract>>(service1);
+            var url = ApplyParametersToApiDomain(service, filter);
+            var data = _request.GetData<List<OrderOngoingBisonContract>>(url);
 
             return FetchDataFactory<List<OrderOngoingBisonContract>,
                         List<OrderOngoingContract>>.Create(data,
@@ -294,8 +294,8 @@ namespace QualaTec.Erp.Service.FetchServices
             if (methodFilter != null)
                 service += methodFilter.ToString();
 
-            var service1 = ApplyParametersToApiDomain(service, filter);
-            var data = _request.GetData<List<ReturnShipmentBisonContract>>(service1);
+            var url = ApplyParametersToApiDomain(service, filter);
+            var data = _request.GetData<List<ReturnShipmentBisonContract>>(url);
 
             return FetchDataFactory<List<ReturnShipmentBisonContract>,
                         List<ReturnShipmentContract>>.Create(data,
@@ -309,8 +309,8 @@ namespace QualaTec.Erp.Service.FetchServices
             if (methodFilter != null)
                 service += methodFilter.ToString();
 
-            var service1 = ApplyParametersToApiDomain(service, filter);
-            var data = _request.GetData<List<FreightDocumentBisonContract>>(service1);
+            var url = ApplyParametersToApiDomain(service, filter);
+            var data = _request.GetData<List<FreightDocumentBisonContract>>(url);
 
             return FetchDataFactory<List<FreightDocumentBisonContract>,
                         List<FreightDocumentContract>>.Create(data,
@@ -324,8 +324,8 @@ namespace QualaTec.Erp.Service.FetchServices
             if (methodFilter != null)
                 service += methodFilter.ToString();
 
-            var service1 = ApplyParametersToApiDomain(service, filter);
-            var data = _request.GetData<List<FreightDocumentBisonContract>>(service1);
+            var url = ApplyParametersToApiDomain(service, filter);
+            var data = _request.GetData<List<FreightDocumentBisonContract>>(url);
 
             return FetchDataFactory<List<FreightDocumentBisonContract>,
                         List<FreightDocumentContract>>.Create(data,
@@ -339,8 +339,8 @@ namespace QualaTec.Erp.Service.FetchServices
             if (methodFilter != null)
                 service += methodFilter.ToString();
 
-            var service1 = ApplyParametersToApiDomain(service, filter);
-            var data = _request.GetData<List<FreightDocumentLineBisonContract>>(service1);
+            var url = ApplyParametersToApiDomain(service, filter);
+            var data = _request.GetData<List<FreightDocumentLineBisonContract>>(url);
 
             return FetchDataFactory<List<FreightDocumentLineBisonContract>,
                         List<FreightDocumentLineContract>>.Create(data,
@@ -354,8 +354,8 @@ namespace QualaTec.Erp.Service.FetchServices
             if (!string.IsNullOrEmpty(freightNumber))
                 service += "&PLN=" + freightNumber;
 
-            var service1 = ApplyParametersToApiDomain(service);
-            var data = _request.GetData<FreightDocumentBisonContract>(service1);
+            var url = ApplyParametersToApiDomain(service);
+            var data = _request.GetData<FreightDocumentBisonContract>(url);
 
             return FetchDataFactory<FreightDocumentBisonContract,
                     FreightDocumentContract>.Create(data, new FreightDocumentContract(data.data));
@@ -368,8 +368,8 @@ namespace QualaTec.Erp.Service.FetchServices
             if (methodFilter != null)
                 service += methodFilter.ToString();
 
-            var service1 = ApplyParametersToApiDomain(service, filter);
-            var data = _request.GetData<List<FreightPdfDocumentDateBisonContract>>(service1);
+            var url = ApplyParametersToApiDomain(service, filter);
+            var data = _request.GetData<List<FreightPdfDocumentDateBisonContract>>(url);
 
             return FetchDataFactory<List<FreightPdfDocumentDateBisonContract>,
                        List<FreightPdfDocumentDateContract>>.Create(data,
@@ -383,8 +383,8 @@ namespace QualaTec.Erp.Service.FetchServices
             if (methodFilter != null)
                 service += methodFilter.ToString();
 
-            var service1 = ApplyParametersToApiDomain(service, filter);
-            var data = _request.GetData<List<FreightPdfDocumentBisonContract>>(service1);
+            var url = ApplyParametersToApiDomain(service, filter);
+            var data = _request.GetData<List<FreightPdfDocumentBisonContract>>(url);
 
             return FetchDataFactory<List<FreightPdfDocumentBisonContract>,
                         List<FreightPdfDocumentContract>>.Create(data,
@@ -398,8 +398,8 @@ namespace QualaTec.Erp.Service.FetchServices
             if (methodFilter != null)
                 service += methodFilter.ToString();
 
-            var service1 = ApplyParametersToApiDomain(service, filter);
-            var data = _request.GetData<List<QualityPdfDocumentDateBisonContract>>(service1);
+            var url = ApplyParametersToApiDomain(service, filter);
+            var data = _request.GetData<List<QualityPdfDocumentDateBisonContract>>(url);
 
             return FetchDataFactory<List<QualityPdfDocumentDateBisonContract>,
                         List<QualityPdfDocumentDateContract>>.Create(data,
@@ -413,8 +413,8 @@ namespace QualaTec.Erp.Service.FetchServices
             if (methodFilter != null)
                 service += methodFilter.ToString();
 
-            var service1 = ApplyParametersToApiDomain(service, filter);
-            var data = _request.GetData<List<QualityPdfDocumentBisonContract>>(service1);
+            var url = ApplyParametersToApiDomain(service, filter);
+            var data = _request.GetData<List<QualityPdfDocumentBisonContract>>(url);
 
             return FetchDataFactory<List<QualityPdfDocumentBisonContract>,
                         List<QualityPdfDocumentContract>>.Create(data,
@@ -425,8 +425,8 @@ namespace QualaTec.Erp.Service.FetchServices
         {
             var service = "WS/WEB8200?method=get&SLT_ENTRYNO=" + entryNo;
 
-            var service1 = ApplyParametersToApiDomain(service);
-            var data = _request.GetData<OrderOngoingBisonContract>(service1);
+            var url = ApplyParametersToApiDomain(service);
+            var data = _request.GetData<OrderOngoingBisonContract>(url);
 
             return FetchDataFactory<OrderOngoingBisonContract,
                 OrderOngoingContract>.Create(data, new OrderOngoingContract(data.data));
@@ -449,8 +449,8 @@ namespace QualaTec.Erp.Service.FetchServices
         {
             var service = "WS/WEB8850?method=list&SLT_KNR=" + customerNo;
 
-            var service1 = ApplyParametersToApiDomain(service);
-            var data = _request.GetData<List<ShipAddressBisonContract>>(service1);
+            var url = ApplyParametersToApiDomain(service);
+            var data = _request.GetData<List<ShipAddressBisonContract>>(url);
 
             return FetchDataFactory<List<ShipAddressBisonContract>,
                 List<ShipAddressContract>>.Create(data,
@@ -461,8 +461,8 @@ namespace QualaTec.Erp.Service.FetchServices
         {
             var service = "WS/WEB8300?method=get&SLT_KNR=" + customerId + "&SLT_ANR=" + documentNo + "&SLT_POS=" + lineNo;
 
-            var service1 = ApplyParametersToApiDomain(service);
-            var data = _request.GetData<OrderHistoryBisonContract>(service1);
+            var url = ApplyParametersToApiDomain(service);
+            var data = _request.GetData<OrderHistoryBisonContract>(url);
 
             return FetchDataFactory<OrderHistoryBisonContract,
                         OrderHistoryContract>.Create(data, new OrderHistoryContract(data.data));
@@ -501,8 +501,7 @@ namespace QualaTec.Erp.Service.FetchServices
                 throw new ArgumentException("freightNumber is missing");
 
             var service = ApplyParametersToApiDomain("WS/WEB3700?method=getpdf&SLT_LNR=" + vendorId + "&SLT_PLN=" + freightNumber);
-            var data = _request.GetFileData(service);
-            return data;
+            return _request.GetFileData(service);
         }
 
         public FetchData<FileContract> GetQualityPdfBytes(string vendorId, string qualityId)
@@ -514,8 +513,7 @@ namespace QualaTec.Erp.Service.FetchServices
                 throw new ArgumentException("Quality id is missing");
 
             var service = ApplyParametersToApiDomain("WS/WEB3800?method=getpdf&SLT_LNR=" + vendorId + "&SLT_QCID=" + qualityId);
-            var data = _request.GetFileData(service);
-            return data;
+            return _request.GetFileData(service);
         }
 
         public FetchData<List<PurchaseInvoiceOrderHeaderContract>> GetPurchaseInvOrderHeaders(BisonListFilter filter = null
@@ -526,8 +524,8 @@ namespace QualaTec.Erp.Service.FetchServices
             if (purchaseInvOrderHeadersFilter != null)
                 service += purchaseInvOrderHeadersFilter.ToString();
 
-            var service1 = ApplyParametersToApiDomain(service, filter);
-            var data = _request.GetData<List<PurchaseInvoiceOrderHeaderBisonContract>>(service1);
+            var url = ApplyParametersToApiDomain(service, filter);
+            var data = _request.GetData<List<PurchaseInvoiceOrderHeaderBisonContract>>(url);
 
             return FetchDataFactory<List<PurchaseInvoiceOrderHeaderBisonContract>, List<PurchaseInvoiceOrderHeaderContract>>.Create(data, data.data.Select(x => new PurchaseInvoiceOrderHeaderContract(x)).ToList());
         }
@@ -536,8 +534,8 @@ namespace QualaTec.Erp.Service.FetchServices
         {
             var service = "WS/WEB3320?method=listrows&FRNR=" + freightDocumentNumber + "&LNR=" + vendorId;
 
-            var service1 = ApplyParametersToApiDomain(service);
-            var data = _request.GetData<List<ArrangeFreightDocumentBisonContract>>(service1);
+            var url = ApplyParametersToApiDomain(service);
+            var data = _request.GetData<List<ArrangeFreightDocumentBisonContract>>(url);
 
             return FetchDataFactory<List<ArrangeFreightDocumentBisonContract>,
                 List<ArrangeFreightDocumentContract>>.Create(data,
@@ -548,8 +546,8 @@ namespace QualaTec.Erp.Service.FetchServices
         {
             var service = "WS/WEB3320?method=getsscc&SSCC=" + sscc + "&LNR=" + vendorId;
 
-            var service1 = ApplyParametersToApiDomain(service);
-            var data = _request.GetData<ArrangePalletSsccBisonContract>(service1);
+            var url = ApplyParametersToApiDomain(service);
+            var data = _request.GetData<ArrangePalletSsccBisonContract>(url);
 
             return FetchDataFactory<ArrangePalletSsccBisonContract,
                     ArrangePalletSsccContract>.Create(data,
@@ -566,8 +564,8 @@ namespace QualaTec.Erp.Service.FetchServices
 
             service += "&SLT_LNR=" + vendorId;
 
-            var service1 = ApplyParametersToApiDomain(service, filter);
-            var data = _request.GetData<List<FreightDocumentBisonContract>>(service1);
+            var url = ApplyParametersToApiDomain(service, filter);
+            var data = _request.GetData<List<FreightDocumentBisonContract>>(url);
 
             return FetchDataFactory<List<FreightDocumentBisonContract>,
                 List<FreightDocumentContract>>.Create(data,
@@ -583,8 +581,8 @@ namespace QualaTec.Erp.Service.FetchServices
             if (purchaseInvOrderLinesFilter != null)
                 service += purchaseInvOrderLinesFilter.ToString();
 
-            var service1 = ApplyParametersToApiDomain(service, filter);
-            var data = _request.GetData<List<PurchaseInvoiceOrderLineBisonContract>>(service1);
+            var url = ApplyParametersToApiDomain(service, filter);
+            var data = _request.GetData<List<PurchaseInvoiceOrderLineBisonContract>>(url);
 
             return FetchDataFactory<List<PurchaseInvoiceOrderLineBisonContract>, List<PurchaseInvoiceOrderLineContract>>.Create(data, data.data.Select(x => new PurchaseInvoiceOrderLineContract(x)).ToList());
         }
@@ -597,8 +595,8 @@ namespace QualaTec.Erp.Service.FetchServices
                 service += producePalletFilter;
             service += "&LNR=" + vendorId;
             
-            var service1 = ApplyParametersToApiDomain(service, filter);
-            var data = _request.GetData<List<ProducePalletBisonContract>>(service1);
+            var url = ApplyParametersToApiDomain(service, filter);
+            var data = _request.GetData<List<ProducePalletBisonContract>>(url);
 
             return FetchDataFactory<List<ProducePalletBisonContract>, List<ProducePalletContract>>.Create(data, data.data.Select(x => new ProducePalletContract(x)).ToList());
         }
@@ -607,8 +605,8 @@ namespace QualaTec.Erp.Service.FetchServices
         {
             var service = "WS/WEB3311?method=listbors&LNR=" + vendorId;
 
-            var service1 = ApplyParametersToApiDomain(service, filter);
-            var data = _request.GetData<List<DeleteProducedPalletsReasonBisonContract>>(service1);
+            var url = ApplyParametersToApiDomain(service, filter);
+            var data = _request.GetData<List<DeleteProducedPalletsReasonBisonContract>>(url);
 
             return FetchDataFactory<List<DeleteProducedPalletsReasonBisonContract>, List<DeleteProducedPalletsReasonContract>>.Create(data, data.data.Select(x => new DeleteProducedPalletsReasonContract(x)).ToList());
         }

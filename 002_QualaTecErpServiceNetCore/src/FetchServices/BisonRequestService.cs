@@ -25,11 +25,9 @@ namespace QualaTec.Erp.Service.FetchServices
 
             HttpWebResponse response = (HttpWebResponse) req.GetResponse();
 
-            Stream stream = response.GetResponseStream();
-
             byte[] data = null;
 
-            using (Stream input = stream)
+            using (Stream input = response.GetResponseStream())
             {
                 using (MemoryStream ms = new MemoryStream())
                 {
@@ -81,16 +79,16 @@ namespace QualaTec.Erp.Service.FetchServices
 
                 try
                 {
-                    BisonFetchData<T> result2 =_configJsonConverter.DeserializeObject<BisonFetchData<T>>(text);
-                    CheckResponseForErrors(result2, webMethod);
+                    BisonFetchData<T> result =_configJsonConverter.DeserializeObject<BisonFetchData<T>>(text);
+                    CheckResponseForErrors(result, webMethod);
 
-                    if (result2.data == null)
+                    if (result.data == null)
                     {                        
-                        result2.data = typeof(T).IsArray ? (T)(object)Array.CreateInstance(typeof(T).GetElementType(), 0) : (T)Activator.CreateInstance(typeof(T));
+                        result.data = typeof(T).IsArray ? (T)(object)Array.CreateInstance(typeof(T).GetElementType(), 0) : (T)Activator.CreateInstance(typeof(T));
                     }
 
 
-                    return result2;
+                    return result;
                 }
                 catch (BisonException e)
                 {
@@ -102,24 +100,24 @@ namespace QualaTec.Erp.Service.FetchServices
 
                     if (e.Message.StartsWith("Cannot deserialize the current JSON object"))
                     {
-                        dynamic dd = _configJsonConverter.DeserializeObject<dynamic>(text);
+                        dynamic json = _configJsonConverter.DeserializeObject<dynamic>(text);
 
-                        dynamic ss = new
+                        dynamic newJson = new
                         {
-                            success = dd.success,
-                            message = dd.message,
-                            errorId = dd.errorId,
-                            warning = dd.warning,
-                            count = dd.COUNT,
-                            NbrOfRows = (dd.NbrOfRows == null) ? 1 : dd.NbrOfRows,
-                            data = new[] { dd.data },
+                            success = json.success,
+                            message = json.message,
+                            errorId = json.errorId,
+                            warning = json.warning,
+                            count = json.COUNT,
+                            NbrOfRows = (json.NbrOfRows == null) ? 1 : json.NbrOfRows,
+                            data = new[] { json.data },
                         };
 
-                        BisonFetchData<T> result3 = _configJsonConverter.DeserializeObject<BisonFetchData<T>>(_configJsonConverter.SerializeObject(ss));
+                        BisonFetchData<T> result = _configJsonConverter.DeserializeObject<BisonFetchData<T>>(_configJsonConverter.SerializeObject(newJson));
 
-                        CheckResponseForErrors(result3, webMethod);
+                        CheckResponseForErrors(result, webMethod);
 
-                        return result3;
+                        return result;
                     }
                     throw e;
                 }
@@ -128,11 +126,11 @@ namespace QualaTec.Erp.Service.FetchServices
             }
             try
             {
-                BisonFetchData<T> result2 = _configJsonConverter.DeserializeObject<BisonFetchData<T>>(text);
+                BisonFetchData<T> result = _configJsonConverter.DeserializeObject<BisonFetchData<T>>(text);
 
-                CheckResponseForErrors(result2, webMethod);
+                CheckResponseForErrors(result, webMethod);
 
-                return result2;
+                return result;
             }
             catch (BisonException e)
             {
@@ -144,23 +142,23 @@ namespace QualaTec.Erp.Service.FetchServices
 
                 if (e.Message.StartsWith("Cannot deserialize the current JSON"))
                 {
-                    dynamic dd = _configJsonConverter.DeserializeObject<dynamic>(text);
+                    dynamic json = _configJsonConverter.DeserializeObject<dynamic>(text);
 
-                    dynamic ss = new
+                    dynamic newJson = new
                     {
-                        success = dd.success,
-                        message = dd.message,
-                        errorId = dd.errorId,
-                        warning = dd.warning,
+                        success = json.success,
+                        message = json.message,
+                        errorId = json.errorId,
+                        warning = json.warning,
                         count = 1,
-                        NbrOfRows = (dd.NbrOfRows == null) ? 1 : dd.NbrOfRows,
-                        data = dd.data[0],
+                        NbrOfRows = (json.NbrOfRows == null) ? 1 : json.NbrOfRows,
+                        data = json.data[0],
                     };
 
-                    BisonFetchData<T> result3 = _configJsonConverter.DeserializeObject<BisonFetchData<T>>(_configJsonConverter.SerializeObject(ss));
-                    CheckResponseForErrors(result3, webMethod);
+                    BisonFetchData<T> result = _configJsonConverter.DeserializeObject<BisonFetchData<T>>(_configJsonConverter.SerializeObject(newJson));
+                    CheckResponseForErrors(result, webMethod);
 
-                    return result3;
+                    return result;
                 }
                 throw e;
             }

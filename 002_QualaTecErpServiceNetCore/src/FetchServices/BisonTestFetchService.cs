@@ -404,13 +404,12 @@ namespace QualaTec.Erp.Service.FetchServices
 
             articleContracts = GetFilteredList(filter, articleContracts);
 
-            var data = new FetchData<List<ArticleContract>>
+            return new FetchData<List<ArticleContract>>
                        {
                            COUNT = articleContracts.Count,
                            data = articleContracts,
                            NbrOfRows = articleContracts.Count
                        };
-            return data;
         }
 
         /// <summary>
@@ -469,19 +468,19 @@ namespace QualaTec.Erp.Service.FetchServices
         /// <returns></returns>
         public FetchData<ShipAddressContract> GetShipAddress(ShipAddressFilter filter)
         {
-            var shippAddresses = _sharedTestMemory.ShipAddresses;
+            var shipAddresses = _sharedTestMemory.ShipAddresses;
 
             if (filter != null)
             {
                 if (!string.IsNullOrEmpty(filter.CustomerId) && !string.IsNullOrEmpty(filter.Code))
                 {
-                    var shippAddress = shippAddresses.FirstOrDefault(x => x.CustomerNo == filter.CustomerId && x.Id == filter.Code);
+                    var shipAddress = shipAddresses.FirstOrDefault(x => x.CustomerNo == filter.CustomerId && x.Id == filter.Code);
 
                     return new FetchData<ShipAddressContract>
                            {
-                               COUNT = shippAddress == null ? 0 : 1,
-                               data = shippAddress,
-                               NbrOfRows = shippAddress == null ? 0 : 1
+                               COUNT = shipAddress == null ? 0 : 1,
+                               data = shipAddress,
+                               NbrOfRows = shipAddress == null ? 0 : 1
                            };
                 }
             }
@@ -1168,13 +1167,13 @@ namespace QualaTec.Erp.Service.FetchServices
         public FetchData<OrderOngoingContract> GetOrderOngoing(int entryNo)
         {
             var list = _sharedTestMemory.OrderOngoings;
-            var orderHistoryContract = list.FirstOrDefault(x => x.EntryId == entryNo);
+            var orderOngoingContract = list.FirstOrDefault(x => x.EntryId == entryNo);
 
             return new FetchData<OrderOngoingContract>
                    {
-                       COUNT = orderHistoryContract == null ? 0 : 1,
-                       data = orderHistoryContract,
-                       NbrOfRows = orderHistoryContract == null ? 0 : 1
+                       COUNT = orderOngoingContract == null ? 0 : 1,
+                       data = orderOngoingContract,
+                       NbrOfRows = orderOngoingContract == null ? 0 : 1
                    };
         }
 

@@ -29,8 +29,7 @@ namespace QualaTec.Erp.Service.Helpers
 
         public static int ConvertDateTimeToBisonDate(DateTime dateTime)
         {
-            var dateString = dateTime.ToString("yyyyMMdd");
-            return int.Parse(dateString);
+            return int.Parse(dateTime.ToString("yyyyMMdd"));
         }
 
         public static int ConvertDateTimeToBisonDate(DateTime? dateTime)

@@ -16,8 +16,7 @@ namespace QualaTec.Erp.Service.Helpers
             var xml = string.Empty;
             foreach (var obj in objs)
             {
-                var serializeObj = (object) obj;
-                var xmlString = SerializeClassToXml((object) serializeObj);
+                var xmlString = SerializeClassToXml(obj);
                 xmlString = RemoveXmlDeclaration(xmlString);
                 xml += xmlString;
             }
@@ -28,8 +27,7 @@ namespace QualaTec.Erp.Service.Helpers
         public static string ConvertObjectToXmlString(object obj)
         {
             var xmlString = SerializeClassToXml(obj);
-            xmlString = RemoveXmlDeclaration(xmlString, true);
-            return xmlString;
+            return RemoveXmlDeclaration(xmlString, true);
         }
 
         /// <summary>
@@ -46,8 +44,8 @@ namespace QualaTec.Erp.Service.Helpers
                 int dataEndIdx = xmlData.IndexOf(endCData, dataStartIdx, StringComparison.Ordinal);
                 if (dataEndIdx != -1)
                 {
-                    int token1Length = startCData.Length;
-                    xmlData = xmlData.Insert(dataStartIdx + token1Length, "<![CDATA[");
+                    int startCDataLength = startCData.Length;
+                    xmlData = xmlData.Insert(dataStartIdx + startCDataLength, "<![CDATA[");
                     xmlData = xmlData.Insert(dataEndIdx + "<![CDATA[".Length, "]]>");
                 }
             }
@@ -71,14 +69,14 @@ namespace QualaTec.Erp.Service.Helpers
                 if (x.Attributes != null)
                 {
                     var attributestoremove = new List<string>();
-                    foreach (var var in x.Attributes)
+                    foreach (var attribute in x.Attributes)
                     {
-                        attributestoremove.Add(((XmlAttribute) var).Name);
+                        attributestoremove.Add(((XmlAttribute) attribute).Name);
                     }
 
-                    foreach (var var in attributestoremove)
+                    foreach (var attributeName in attributestoremove)
                     {
-                        x.Attributes.Remove(x.Attributes[var]);
+                        x.Attributes.Remove(x.Attributes[attributeName]);
                     }
                 }
 

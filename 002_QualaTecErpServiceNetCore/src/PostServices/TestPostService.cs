@@ -289,10 +289,10 @@ namespace QualaTec.Erp.Service.PostServices
             }
 
             var palletsInTimeSpan = _sharedTestMemory.ProducePallets.Where(x => x.ProductionDate >= contract.FromDate && x.ProductionDate <= contract.ToDate).ToList();
-            foreach (var freshPallet in palletsInTimeSpan)
+            foreach (var pallet in palletsInTimeSpan)
             {
-                freshPallet.RemovedCause = _sharedTestMemory.DeleteProducedPalletsReasons.First(x => x.Id == contract.ReasonId).Reason;
-                freshPallet.Status = ProducePalletStatus.Removed;
+                pallet.RemovedCause = _sharedTestMemory.DeleteProducedPalletsReasons.First(x => x.Id == contract.ReasonId).Reason;
+                pallet.Status = ProducePalletStatus.Removed;
             }
 
             return new ResponseData { Success = true };
