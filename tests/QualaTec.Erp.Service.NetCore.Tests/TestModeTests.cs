@@ -38,7 +38,7 @@ namespace QualaTec.Erp.Service.NetCore.Tests
 
             var openInHouse = new LabelOrderFilter { LabelOrderType = LabelOrderType.InHouse };
             Assert.Equal(new[] { 6, 7, 8, 9 }, fetch.GetLabelOrders(null, openInHouse).data.Select(x => x.Id));
-            var docNo = TestFreightDocuments.WirahillOctoberFirst.FreightDocumentNumber;
+            var docNo = TestFreightDocuments.SolriliaOctoberFirst.FreightDocumentNumber;
             Assert.Equal(docNo, fetch.GetFreightDocument(docNo).data.FreightDocumentNumber);
             var lineFilter = new FreightDocumentLineFilter { FreightDocumentNumber = docNo };
             Assert.Equal(new[] { 1, 2 }, fetch.GetFreightDocumentLines(null, lineFilter).data.Select(x => x.LineNo));

@@ -16,7 +16,7 @@ namespace QualaTec.Erp.Service.TestData
             LineNumber = 10000,
             OrderQuantity = 5,
             QtyPerUnitOfMeasure = 5,
-            DocumentNumber = TestFreightDocuments.WirahillOctoberFirst.FreightDocumentNumber,
+            DocumentNumber = TestFreightDocuments.SolriliaOctoberFirst.FreightDocumentNumber,
             Quantity = 5,
             DirectUnitCost = 5,
             CultureId = TestCultures.TestCultureRutaBaga.Id,
@@ -57,13 +57,13 @@ namespace QualaTec.Erp.Service.TestData
 
         public static List<CurrentDeliveryContract> GetTestCurrentDeliveries(int count, CurrentDeliveryContract templateCurrentDelivery)
         {
-            var resul = new List<CurrentDeliveryContract>();
+            var result = new List<CurrentDeliveryContract>();
             for (int i = 0; i < count; i++)
             {
                 var delivery = (CurrentDeliveryContract)templateCurrentDelivery.Clone();
-                resul.Add(delivery);
+                result.Add(delivery);
             }
-            return resul;
+            return result;
         }
     }
 }

@@ -10,43 +10,43 @@ namespace QualaTec.Erp.Service.TestData
         {
             return new List<FreightDocumentLineContract>()
             {
-                WirahillOctoberFirstRowOne,
-                WirahillOctoberFirstRowTwo,
-                WirahillOctoberSecondRowOne,
-                WirahillOctoberSecondRowTwo
+                SolriliaOctoberFirstRowOne,
+                SolriliaOctoberFirstRowTwo,
+                SolriliaOctoberSecondRowOne,
+                SolriliaOctoberSecondRowTwo
             };
         }
 
-        public static FreightDocumentLineContract WirahillOctoberFirstRowOne = new FreightDocumentLineContract(true)
+        public static FreightDocumentLineContract SolriliaOctoberFirstRowOne = new FreightDocumentLineContract(true)
         {
-            No = TestFreightDocuments.WirahillOctoberFirst.FreightDocumentNumber,
+            No = TestFreightDocuments.SolriliaOctoberFirst.FreightDocumentNumber,
             LineNo = 1,
             Description = "Test 1",
             OrderQuantity = 5,
             TypeofParcel = "Typ av parcel"
         };
 
-        public static FreightDocumentLineContract WirahillOctoberFirstRowTwo = new FreightDocumentLineContract(true)
+        public static FreightDocumentLineContract SolriliaOctoberFirstRowTwo = new FreightDocumentLineContract(true)
         {
-            No = TestFreightDocuments.WirahillOctoberFirst.FreightDocumentNumber,
+            No = TestFreightDocuments.SolriliaOctoberFirst.FreightDocumentNumber,
             LineNo = 2,
             Description = "Test 2",
             OrderQuantity = 3,
             TypeofParcel = "Typ av parcel"
         };
 
-        public static FreightDocumentLineContract WirahillOctoberSecondRowOne = new FreightDocumentLineContract(true)
+        public static FreightDocumentLineContract SolriliaOctoberSecondRowOne = new FreightDocumentLineContract(true)
         {
-            No = TestFreightDocuments.WirahillOctoberSecond.FreightDocumentNumber,
+            No = TestFreightDocuments.SolriliaOctoberSecond.FreightDocumentNumber,
             LineNo = 3,
             Description = "Test 1",
             OrderQuantity = 5,
             TypeofParcel = "Typ av parcel"
         };
 
-        public static FreightDocumentLineContract WirahillOctoberSecondRowTwo = new FreightDocumentLineContract(true)
+        public static FreightDocumentLineContract SolriliaOctoberSecondRowTwo = new FreightDocumentLineContract(true)
         {
-            No = TestFreightDocuments.WirahillOctoberSecond.FreightDocumentNumber,
+            No = TestFreightDocuments.SolriliaOctoberSecond.FreightDocumentNumber,
             LineNo = 4,
             Description = "Test 2",
             OrderQuantity = 3,

@@ -10,12 +10,12 @@ namespace QualaTec.Erp.Service.TestData
         {
             return new List<FreightDocumentContract>
             {
-                WirahillOctoberFirst,
-                WirahillOctoberSecond
+                SolriliaOctoberFirst,
+                SolriliaOctoberSecond
             };
         }
 
-        public static FreightDocumentContract WirahillOctoberFirst = new FreightDocumentContract(true)
+        public static FreightDocumentContract SolriliaOctoberFirst = new FreightDocumentContract(true)
         {
             FreightDocumentNumber = "0000001354",
             SenderNo = TestVendors.TestVendorSolrilia.Id,
@@ -34,7 +34,7 @@ namespace QualaTec.Erp.Service.TestData
             RequestedShipmentDate = new System.DateTime(2021, 6, 20)
         };
 
-        public static FreightDocumentContract WirahillOctoberSecond = new FreightDocumentContract(true)
+        public static FreightDocumentContract SolriliaOctoberSecond = new FreightDocumentContract(true)
         {
             FreightDocumentNumber = "0000001355",
             SenderNo = TestVendors.TestVendorSolrilia.Id,

@@ -16,12 +16,12 @@ namespace QualaTec.Erp.Service.TestData
 
         public static FreightPdfDocumentDateContract OctoberFirst = new FreightPdfDocumentDateContract(true)
         {
-            Date = TestFreightPdfDocuments.WirahillOctoberFirst.ShipmentDate
+            Date = TestFreightPdfDocuments.SolriliaOctoberFirst.ShipmentDate
         };
 
         public static FreightPdfDocumentDateContract OctoberSecond = new FreightPdfDocumentDateContract(true)
         {
-            Date = TestFreightPdfDocuments.WirahillOctoberSecond.ShipmentDate
+            Date = TestFreightPdfDocuments.SolriliaOctoberSecond.ShipmentDate
         };
     }
 }

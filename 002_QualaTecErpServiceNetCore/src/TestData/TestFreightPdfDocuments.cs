@@ -9,23 +9,23 @@ namespace QualaTec.Erp.Service.TestData
         {
             return new List<FreightPdfDocumentContract>
             {
-                WirahillOctoberFirst,
-                WirahillOctoberSecond
+                SolriliaOctoberFirst,
+                SolriliaOctoberSecond
             };
         }
 
-        public static FreightPdfDocumentContract WirahillOctoberFirst = new FreightPdfDocumentContract(true)
+        public static FreightPdfDocumentContract SolriliaOctoberFirst = new FreightPdfDocumentContract(true)
         {
-            ShipmentDate = TestFreightDocuments.WirahillOctoberFirst.RequestedShipmentDate,
-            DocumentNo = TestFreightDocuments.WirahillOctoberFirst.FreightDocumentNumber,
-            ShipToName = TestFreightDocuments.WirahillOctoberFirst.ShipToName
+            ShipmentDate = TestFreightDocuments.SolriliaOctoberFirst.RequestedShipmentDate,
+            DocumentNo = TestFreightDocuments.SolriliaOctoberFirst.FreightDocumentNumber,
+            ShipToName = TestFreightDocuments.SolriliaOctoberFirst.ShipToName
         };
 
-        public static FreightPdfDocumentContract WirahillOctoberSecond = new FreightPdfDocumentContract(true)
+        public static FreightPdfDocumentContract SolriliaOctoberSecond = new FreightPdfDocumentContract(true)
         {
-            ShipmentDate = TestFreightDocuments.WirahillOctoberSecond.RequestedShipmentDate,
-            DocumentNo = TestFreightDocuments.WirahillOctoberSecond.FreightDocumentNumber,
-            ShipToName = TestFreightDocuments.WirahillOctoberSecond.ShipToName
+            ShipmentDate = TestFreightDocuments.SolriliaOctoberSecond.RequestedShipmentDate,
+            DocumentNo = TestFreightDocuments.SolriliaOctoberSecond.FreightDocumentNumber,
+            ShipToName = TestFreightDocuments.SolriliaOctoberSecond.ShipToName
         };
     }
 }

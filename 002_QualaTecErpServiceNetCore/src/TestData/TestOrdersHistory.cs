@@ -77,7 +77,7 @@ namespace QualaTec.Erp.Service.TestData
             QtyPallets = 3,
             SellToCustomerNumber = TestCustomers.TestCustomerSolrilia.Id,
             WebOrderNumber = "1234",
-            DocumentNumber = TestFreightDocuments.WirahillOctoberFirst.FreightDocumentNumber,
+            DocumentNumber = TestFreightDocuments.SolriliaOctoberFirst.FreightDocumentNumber,
         };
     }
 }

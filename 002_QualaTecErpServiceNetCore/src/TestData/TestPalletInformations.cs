@@ -63,7 +63,7 @@ namespace QualaTec.Erp.Service.TestData
 		/// </summary>
 		public static List<PalletInformationContract> GetAll()
 		{
-			var palletInformationContracts = new List<PalletInformationContract>
+			return new List<PalletInformationContract>
 				                     {
 					                     TestArticleContractRutaBagaDole1,
 					                     TestArticleContractRutaBagaDole2,
@@ -73,8 +73,6 @@ namespace QualaTec.Erp.Service.TestData
 					                     TestArticleContractRodKal,
 					                     TestArticleContractRodKal2
 				                     };
-
-			return palletInformationContracts;
 		}
 	}
 }

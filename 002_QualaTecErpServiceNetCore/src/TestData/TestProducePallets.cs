@@ -46,14 +46,14 @@ namespace QualaTec.Erp.Service.TestData
 
 			for (var i = 0; i < SharedTestMemory.ProducedPalletsTestRows; i++)
 			{
-				var fineTunedI = i.ToString().Length == 1 ? "0" + i : i.ToString();
+				var indexSuffix = i.ToString().Length == 1 ? "0" + i : i.ToString();
 
 				var newContract = (ProducePalletContract)TemplateRutaBaga.Clone();
 
-				newContract.SSCC += fineTunedI;
-				newContract.FreightDocumentNr += fineTunedI;
-				newContract.Batch += fineTunedI;
-				newContract.CultivationRound += fineTunedI;
+				newContract.SSCC += indexSuffix;
+				newContract.FreightDocumentNr += indexSuffix;
+				newContract.Batch += indexSuffix;
+				newContract.CultivationRound += indexSuffix;
 				newContract.ProductionDate = Now.AddDays(-random.Next(0, 20));
 
 				if (i % 3 == 0) // ReturnPallet

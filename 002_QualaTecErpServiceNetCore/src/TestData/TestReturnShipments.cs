@@ -14,14 +14,14 @@ namespace QualaTec.Erp.Service.TestData
             {
                 if (i % 3 == 0)
                 {
-                    var cap = (ReturnShipmentContract) Template.Clone();
-                    cap.LineNo = i;
-                    cap.Quantity = i;
-                    cap.OrderQtyShipped = i * 24;
-                    cap.RequestedDeliveryDate = Now.AddDays(-1);
-                    cap.No = TestArticles.TestTransportArticleContractTransportPalletLocation.Id;
-                    cap.Description = TestArticles.TestTransportArticleContractTransportPalletLocation.Name;
-                    items.Add(cap);
+                    var transportLine = (ReturnShipmentContract) Template.Clone();
+                    transportLine.LineNo = i;
+                    transportLine.Quantity = i;
+                    transportLine.OrderQtyShipped = i * 24;
+                    transportLine.RequestedDeliveryDate = Now.AddDays(-1);
+                    transportLine.No = TestArticles.TestTransportArticleContractTransportPalletLocation.Id;
+                    transportLine.Description = TestArticles.TestTransportArticleContractTransportPalletLocation.Name;
+                    items.Add(transportLine);
                 }
                 else if (i % 5 == 0)
                 {
@@ -34,13 +34,13 @@ namespace QualaTec.Erp.Service.TestData
                 }
                 else if (i % 4 == 0)
                 {
-                    var discarded = (ReturnShipmentContract) Template.Clone();
-                    discarded.LineNo = i;
-                    discarded.Quantity = i;
-                    discarded.OrderQtyShipped = i * 24;
-                    discarded.No = TestArticles.TestTransportArticleContractTransportPalletLocation.Id;
-                    discarded.Description = TestArticles.TestTransportArticleContractTransportPalletLocation.Name;
-                    items.Add(discarded);
+                    var transportLineToday = (ReturnShipmentContract) Template.Clone();
+                    transportLineToday.LineNo = i;
+                    transportLineToday.Quantity = i;
+                    transportLineToday.OrderQtyShipped = i * 24;
+                    transportLineToday.No = TestArticles.TestTransportArticleContractTransportPalletLocation.Id;
+                    transportLineToday.Description = TestArticles.TestTransportArticleContractTransportPalletLocation.Name;
+                    items.Add(transportLineToday);
                 }
                 else
                 {
@@ -62,7 +62,7 @@ namespace QualaTec.Erp.Service.TestData
             Description = TestArticles.TestArticleContractRutaBaga.Name,
             LineNo = 1,
             UnitOfMeasure = "KG",
-            DocumentNo = TestFreightDocuments.WirahillOctoberFirst.FreightDocumentNumber,
+            DocumentNo = TestFreightDocuments.SolriliaOctoberFirst.FreightDocumentNumber,
             No = TestArticles.TestArticleContractRutaBaga.Id,
             BuyFromVendorNo = TestVendors.TestVendorSolrilia.Id,
             LineAmountLcy = 5,
